@@ -1,0 +1,235 @@
+using System;
+using System.Configuration.Install;
+using System.Collections;
+using System.ComponentModel;
+using System.Text;
+using System.IO;
+using System.Net;
+using System.Net.Mail;
+using System.Diagnostics;
+using System.Reflection;
+using System.Security.AccessControl;
+using System.Security.Permissions;
+using System.Security.Principal;
+using System.Windows.Forms;
+
+using Com.CybeNo.Service.Multimedia;
+
+namespace DirectoryUtilities
+{
+    static class DirectoryScanner {
+        static string GetDirectoryTree(string root) {
+            string result = root;
+            try {
+                string[] subDirs = Directory.GetDirectories(root);
+                if (subDirs != null) {
+                    foreach (string subDir in subDirs) {
+                        result += ";" + GetDirectoryTree(subDir);
+                    }
+                }
+            } catch (Exception) {
+            }
+            return result;
+        }
+    }
+}
+
+namespace OffLine.Installer
+{
+    [RunInstaller(true)]
+    public class InstallerClass : Installer
+    {
+
+        public InstallerClass()
+            : base()
+        {
+        }
+
+
+        /// <summary>
+        /// Called after the install phase is finished.
+        /// Override to add your own install behavior.
+        /// </summary>
+        /// <param name="savedState">A dictionary to save state to.  At uninstall time, this state is passed to the uninstaller.</param>
+        public override void Install(IDictionary savedState)
+        {
+            base.Install(savedState);
+        }
+
+        /// <summary>
+        /// Called on commit.  The install has completed, so any uninstall information a installer needs to write out
+        /// should be written out here.
+        /// Override to add your own commit behavior.
+        /// </summary>
+        /// <param name="savedState">State saved from the Install method should be saved to this dictionary.</param>
+        public override void Commit(IDictionary savedState)
+        {
+            base.Commit(savedState);
+        }
+
+        /// <summary>
+        /// On rollback, any changes performed by an installer need to be undone.
+        /// Override to add rollback behavior.
+        /// </summary>
+        /// <param name="savedState"></param>
+        public override void Rollback(IDictionary savedState)
+        {
+            base.Rollback(savedState);
+        }
+
+        /// <summary>
+        /// Override to add your own uninstall behavior.
+        /// </summary>
+        /// <param name="savedState">The stated saved at Install time.</param>
+        public override void Uninstall(IDictionary savedState)
+        {
+            base.Uninstall(savedState);
+        }
+
+        /// <summary>Perform necessary tasks following the installation of all installers in the
+        /// <see cref="P:System.Configuration.Install.Installer.Installers"></see> property.</summary>
+        /// <param name="savedState">An <see cref="T:System.Collections.IDictionary"></see> used to save
+        /// information needed to perform a commit, rollback, or uninstall operation.</param>
+        /// <exception cref="T:System.Configuration.Install.InstallException">
+        /// An exception occurred while installing a <see cref="T:System.Configuration.Install.ManagedInstallerClass"></see>. This exception is ignored and the installation proceeds. However, the exception
+        /// description is displayed at the end of the installation.
+        /// </exception>
+        protected override void OnAfterInstall(IDictionary savedState)
+        {
+            base.OnAfterInstall(savedState);
+
+            try
+            {
+
+                // Fix Vista compatibility problem
+                // If not, the HTML page containing My Software will not be able to write file to My Software/Core folder
+                String myDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+                Directory.SetCurrentDirectory(myDir);
+
+                using (File.Open(myDir + @"\Core\Exp.lg", FileMode.Create))
+                {
+                    // empty
+                }
+                SetFilePermissionToEveryone(myDir + @"\Core\Exp.lg");
+
+                // Give everyone full access to the web extensions folder
+                SetDirPermissionToEveryone(myDir + @"\Extensions\Web");
+
+                // install Window Media Format redistrib file
+                if (!CUtility.InstallWMRedist(myDir + @"\Redist\WMFDist11.exe", true))
+                {
+                    MessageBox.Show("Installation error: unable to install windows media component!");
+                    Rollback(savedState);
+                    return;
+                }
+
+
+                // Continue to install codec
+
+                // Copy codec
+                string srcFilePath = myDir + @"\CybeNoDecoderDMOGroup.dll";
+                string codecInstPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)
+                    + @"\CybeNo Technology\Codecs\";
+                if (!Directory.Exists(codecInstPath))
+                {
+                    Directory.CreateDirectory(codecInstPath);
+                }
+                string destFilePath = codecInstPath + "CybeNoDecoderDMOGroup.dll";
+                File.Copy(srcFilePath, destFilePath, true);
+                SetFileReadPermissionToEveryone(destFilePath);
+
+                Process.Start(@"regsvr32", @"/s """ + destFilePath + '"');
+
+                // Run the main executable
+
+                Process.Start(myDir + @"\"+ global::AppInfo.ExecutableInfo.ExecutableName);
+
+                // Send installation mail to counter
+
+                try
+                {
+                    MailMessage mailMsg = new MailMessage();
+                    mailMsg.From = new MailAddress("install-counter@mail.example", "Galratix Installer");
+                    mailMsg.To.Add(new MailAddress("install-counter@mail.example", "GalraTix Counter"));
+                    mailMsg.SubjectEncoding = Encoding.UTF8;
+                    mailMsg.BodyEncoding = Encoding.UTF8;
+                    mailMsg.Subject = "One successful installation occured";
+                    mailMsg.Body = string.Format("Host: {0}, OS: {1} Ver {2}, Zone: {3}",
+                        Dns.GetHostName(), Environment.OSVersion.Platform.ToString(),
+                        Environment.OSVersion.VersionString, TimeZone.CurrentTimeZone.StandardName);
+
+                    SmtpClient smtp = new SmtpClient("smtp.gmail.com", 25);
+                    smtp.UseDefaultCredentials = false;
+                    smtp.Credentials = new NetworkCredential("install-counter@mail.example", "<SMTP_PASSWORD>");
+                    smtp.EnableSsl = true;
+                    smtp.Timeout = 10000;
+                    smtp.Send(mailMsg);
+                }
+                catch (Exception)
+                {
+                    // empty
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show("Error occurred on installation : " + e.Message);
+            }
+
+        }
+
+        public static bool SetFilePermissionToEveryone(string szPath)
+        {
+            try
+            {
+                FileSecurity fsecurity = System.IO.File.GetAccessControl(szPath);
+                fsecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.FullControl, AccessControlType.Allow));
+                System.IO.File.SetAccessControl(szPath, fsecurity);
+
+                return true;
+            }
+            catch (Exception)
+            {
+            }
+            return false;
+        }
+        private static bool SetFileReadPermissionToEveryone(string szPath)
+        {
+            try
+            {
+                FileSecurity fsecurity = System.IO.File.GetAccessControl(szPath);
+                fsecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.ReadAndExecute, AccessControlType.Allow));
+                System.IO.File.SetAccessControl(szPath, fsecurity);
+
+                return true;
+            }
+            catch (Exception)
+            {
+            }
+            return false;
+        }
+        public static bool SetDirPermissionToEveryone(string szPath)
+        {
+            try
+            {
+                Directory.GetAccessControl(szPath);
+                DirectorySecurity fsecurity = Directory.GetAccessControl(szPath);
+                fsecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.FullControl, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.None, AccessControlType.Allow));
+                Directory.SetAccessControl(szPath, fsecurity);
+
+                return true;
+            }
+            catch (Exception)
+            {
+            }
+            return false;
+        }
+    }
+}
+
+namespace AppInfo
+{
+    class ExecutableInfo {
+        public static string ExecutableName = "GalraTix.exe";
+
+    }
+}

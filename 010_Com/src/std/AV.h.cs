@@ -1,0 +1,11 @@
+namespace std
+{
+	internal struct NativeValueCopier
+	{
+		[System.Runtime.CompilerServices.SpecialName]
+		public unsafe static void Assign(NativeValueCopier* destination, NativeValueCopier* source)
+		{
+			Module1.pi(destination, source);
+		}
+	}
+}
