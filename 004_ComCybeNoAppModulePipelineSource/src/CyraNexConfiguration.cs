@@ -49,7 +49,7 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
             m_szUserName = ""; //登錄用戶名
             m_szPassword = ""; //登錄用戶密碼
 
-            m_iSourceType = HttpStreamSourceType.Source.PLAY;
+            m_iSourceType = HttpStreamSourceType.Source.MJPEG;
             m_iBufferSize = 1024;
             m_iConnectionTimeOut = -1;
             m_iStreamIndex = 0;

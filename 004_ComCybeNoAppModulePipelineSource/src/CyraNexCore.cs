@@ -487,7 +487,7 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
         {
           sdkPiEvtArgs evt = new sdkPiEvtArgs();
           evt.EventUID = SdkEventGUIDs.Channel.CaptureSourceConnectionFaulted;
-          evt.EventType = sdkPiEventType.Warning;
+          evt.EventType = sdkPiEventType.OneTimeEvent;
           // The event time is stored in UTC.
           evt.EventTimeInUtc = DateTime.Now.ToUniversalTime();
           evt.szTag = eventTag;

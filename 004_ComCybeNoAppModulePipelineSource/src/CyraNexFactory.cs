@@ -29,7 +29,7 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
 		{
 			// Each feed gets its own copy, so later edits to m_Setting never reach a running feed.
 			CyraNexCore core = new CyraNexCore(this, m_Setting.Duplicate());
-			return core.Feed;
+			return core.get_Feed();
 		}
 		public override void SetCulture(CultureInfo culture)
 		{

@@ -99,7 +99,7 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
         /// becomes the command plus " Error " and the error body, and false is returned. Other
         /// exceptions, such as a malformed URI, are not caught here.
         /// </summary>
-        private bool setCommand(string username, string password, string serverIP, int serverPort, string functionCMD, ref string result)
+        internal static bool setCommand(string username, string password, string serverIP, int serverPort, string functionCMD, ref string result)
         {
             string szRead = "";
 

@@ -64,7 +64,7 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
         /// </summary>
         private StreamSourceTypeSelector[] m_lsAllowSourceType =
 		    new StreamSourceTypeSelector[] { 	    new StreamSourceTypeSelector(HttpStreamSourceType.Source.MJPEG					, "MJPEG")
-													,new StreamSourceTypeSelector(HttpStreamSourceType.Source.H264MPEG4				, "H264")
+													,new StreamSourceTypeSelector(HttpStreamSourceType.Source.H264				, "H264")
 													,new StreamSourceTypeSelector(HttpStreamSourceType.Source.MPEG4					, "MPEG4")
 										    };
 

@@ -30,7 +30,7 @@ namespace CyraNexCamera
 		public Dictionary<string, string> Values = new Dictionary<string, string> ()
 		{
 			{"brightness", "128"}, {"contrast", "128"}, {"sharpness", "128"}, {"saturation", "128"},
-			{"videocodec", "0"}, {"framerate", "30"}, {"audioenable", "1"}, {"audioinsamplerate", "0"},
+			{"videocodec", "0"}, {"audioinsamplerate", "0"},
 			{"netip", "127.0.0.1"}, {"httpport", "80"}
 		};
 
