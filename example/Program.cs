@@ -1,6 +1,7 @@
 // The start: a short console host for the plug-in modules. It does the host's part and no more:
 // finds the module factories beside it, keeps their settings, serves the data adapter, runs the
-// CyraNex camera source and routes the feed's events.
+// CyraNex camera source and the SMS alert module and routes the feed's events between them.
+// Channels are numbered from 1 on its command line and in what it prints.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -12,6 +13,7 @@ using SDK.Data;
 using SDK.Module;
 using SDK.Tools;
 using SDK.Tools2;
+using MobileAppModule;
 
 namespace GalraTixHost
 {
@@ -104,11 +106,25 @@ namespace GalraTixHost
 
 	static class Program
 	{
-		const string USAGE = "usage: GalraTixHost.exe --ip ADDRESS --port N --user U --password P [--source MJPEG|H264|MPEG4] [--stream 0|1]";
+		const string USAGE = "usage: GalraTixHost.exe --ip ADDRESS --port N --user U --password P [--source MJPEG|H264|MPEG4] [--stream 0|1]\n"
+			+ "  [--sms-contact NAME=NUMBER ...] [--sms-channel N] [--sms-event EVENT] [--sms-interval SECONDS] [--sms-text TEXT]";
+
+		static Guid EventUID (string szName)
+		{
+			return Host.AvailableEvents ().First (m => m.EventFriendlyName.Equals (szName, StringComparison.OrdinalIgnoreCase)).EventUID;
+		}
+
+		static T Factory<T> (List<sdkModuleFactoryAbstraction> lsFactories, string szUID) where T : sdkModuleFactoryAbstraction
+		{
+			return lsFactories.OfType<T> ().First (f => new Guid (f.UniqueString) == new Guid (szUID));
+		}
 
 		static int Main (string[] args)
 		{
 			CyraNexConfiguration camCfg = new CyraNexConfiguration ();
+			VisualAppModuleConfiguration smsCfg = new VisualAppModuleConfiguration ();
+			mobileSetting alert = smsCfg.cmbAdvance[0];
+			alert.EOICfg.EventsOfInterestColl.Add (new sdkEventOfInterest (SdkEventGUIDs.Channel.CaptureSourceConnectionFaulted, false, null));
 			try
 			{
 				for (int i = 0; i < args.Length; i++)
@@ -121,6 +137,18 @@ namespace GalraTixHost
 						case "--password": camCfg.m_szPassword = args[++i]; break;
 						case "--source": camCfg.m_iSourceType = (HttpStreamSourceType.Source) Enum.Parse (typeof (HttpStreamSourceType.Source), args[++i], true); break;
 						case "--stream": camCfg.m_iStreamIndex = int.Parse (args[++i]); break;
+						case "--sms-contact":
+							string[] contact = args[++i].Split (new[] {'='}, 2);
+							smsCfg.cmbBasic.phoneList.Add (new PhoneInfo (contact[0], contact[1]));
+							smsCfg.cmbBasic.SMSfunction = true;
+							break;
+						case "--sms-channel":
+							alert.ChannelNum = Enumerable.Repeat (false, 64).ToList ();
+							alert.ChannelNum[int.Parse (args[++i]) - 1] = true;
+							break;
+						case "--sms-event": alert.EOICfg.EventsOfInterestColl[0].EventUID = EventUID (args[++i]); break;
+						case "--sms-interval": alert.msSaveInterval = int.Parse (args[++i]); break;
+						case "--sms-text": smsCfg.cmbBasic.sSendContext = args[++i]; break;
 						default: throw new ArgumentException (args[i]);
 					}
 				}
@@ -135,9 +163,15 @@ namespace GalraTixHost
 			Host host = new Host ();
 			List<sdkModuleFactoryAbstraction> lsFactories = host.FindFactories ();
 
-			sdkSourceRootFactoryAbstraction camFactory = lsFactories.OfType<sdkSourceRootFactoryAbstraction> ().First (f => f.UniqueString == "3BBF5FF1-5687-4524-93CA-8AFB82B5F6CA");
+			sdkSourceRootFactoryAbstraction camFactory = Factory<sdkSourceRootFactoryAbstraction> (lsFactories, "3BBF5FF1-5687-4524-93CA-8AFB82B5F6CA");
 			camFactory.Settings = SdkTools.SerializeObject (camCfg);
 			host.Save (camFactory);
+
+			sdkVisualAppModuleFactoryAbstraction smsFactory = Factory<sdkVisualAppModuleFactoryAbstraction> (lsFactories, "6A1F3C52-8E4B-4D07-9B2A-5C3E7F19D480");
+			smsFactory.Settings = SdkTools.SerializeObject (smsCfg);
+			host.Save (smsFactory);
+			sdkVisualAppModuleCore smsCore = smsFactory.CreateBlock (host).Core;
+			smsCore.Construct ();
 
 			sdkNetVideoServerFeed feed = camFactory.CreateBlock (host);
 			int iChannel = host.AddChannel (feed);
@@ -154,12 +188,18 @@ namespace GalraTixHost
 			{
 				foreach (sdkStreamPackage p in e.Packages)
 				{
-					foreach (sdkMediaPackage m in p.PackageCollection) {Console.WriteLine ("channel {0}: {1} {2} bytes", iChannel, p.Type, m.cbEffectiveData);}
+					foreach (sdkMediaPackage m in p.PackageCollection) {Console.WriteLine ("channel {0}: {1} {2} bytes", iChannel + 1, p.Type, m.cbEffectiveData);}
 				}
 			};
-			feed.ChannelEventPosted += (s, e) => Console.WriteLine ("channel {0}: event {1} \"{2}\"", iChannel, Host.AvailableEvents ().FirstOrDefault (m => m.EventUID == e.EventUID).EventFriendlyName, e.szTag);
+			Action<object, int, sdkPiEvtArgs> deliver = (sender, iChannelIdx, e) =>
+			{
+				Console.WriteLine ("channel {0}: event {1} \"{2}\"", iChannelIdx + 1, Host.AvailableEvents ().FirstOrDefault (m => m.EventUID == e.EventUID).EventFriendlyName, e.szTag);
+				smsCore.HandleChannelEvent (sender, iChannelIdx, e);
+			};
+			feed.ChannelEventPosted += (s, e) => deliver (s, iChannel, e);
 
-			// typed commands: a PTZ command with an optional speed (0..1) or preset number, or quit
+			// typed commands: a PTZ command with an optional speed (0..1) or preset number, a channel
+			// event by hand, or quit
 			List<string> lsPTZ = typeof (SdkEventGUIDs.PTZCommand).GetFields ().Select (f => f.Name).ToList ();
 			string line;
 			while ((line = Console.ReadLine ()) != null)
@@ -168,10 +208,20 @@ namespace GalraTixHost
 				if (words.Length == 0) {continue;}
 				if (words[0] == "quit") {break;}
 
+				int iEventChannel;
+				if (words[0] == "event" && words.Length > 2 && Host.AvailableEvents ().Any (m => m.EventFriendlyName.Equals (words[1], StringComparison.OrdinalIgnoreCase))
+					&& int.TryParse (words[2], out iEventChannel) && iEventChannel >= 1 && iEventChannel <= 64)
+				{
+					deliver (host, iEventChannel - 1, new sdkPiEvtArgs {EventUID = EventUID (words[1]), EventType = sdkPiEventType.OneTimeEvent, EventTimeInUtc = DateTime.UtcNow,
+						szTag = words.ElementAtOrDefault (3), szTagDesc = string.Join (" ", words.Skip (4))});
+					continue;
+				}
+
 				string name = lsPTZ.FirstOrDefault (n => n.Equals (words[0], StringComparison.OrdinalIgnoreCase));
 				if (name == null)
 				{
-					Console.WriteLine ("commands: quit | " + string.Join (" | ", lsPTZ.Select (n => n + (n.EndsWith ("Preset") ? " N" : " [speed]"))));
+					Console.WriteLine ("commands: quit | event EVENT CHANNEL [TAG [DESCRIPTION]] | " + string.Join (" | ", lsPTZ.Select (n => n + (n.EndsWith ("Preset") ? " N" : " [speed]"))));
+					Console.WriteLine ("events: " + string.Join (" ", Host.AvailableEvents ().Select (m => m.EventFriendlyName)));
 					continue;
 				}
 
@@ -184,6 +234,7 @@ namespace GalraTixHost
 				Console.WriteLine ("sent {0}", name);
 			}
 
+			smsCore.Destroy ();
 			feed.Close ();
 			return 0;
 		}

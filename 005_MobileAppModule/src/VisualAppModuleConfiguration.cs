@@ -191,9 +191,9 @@ namespace MobileAppModule
                 {
                  
                     if (
-                        this.cmbAdvance[i].EOICfg == visualcfg.cmbAdvance[i].EOICfg &&
+                        this.cmbAdvance[i].EOICfg.IsIdentical(visualcfg.cmbAdvance[i].EOICfg) &&
                         this.cmbAdvance[i].msSaveInterval == visualcfg.cmbAdvance[i].msSaveInterval &&
-                        this.cmbAdvance[i].ChannelNum == visualcfg.cmbAdvance[i].ChannelNum &&
+                        this.cmbAdvance[i].ChannelNum.SequenceEqual(visualcfg.cmbAdvance[i].ChannelNum) &&
                         this.cmbAdvance[i].msStorageFolder == visualcfg.cmbAdvance[i].msStorageFolder &&
                         this.cmbAdvance[i].nSMSMessageTag == visualcfg.cmbAdvance[i].nSMSMessageTag &&
                         this.cmbAdvance[i].SettingName == visualcfg.cmbAdvance[i].SettingName

@@ -8,7 +8,7 @@ namespace SDK.Tools
 	/// The events of interest a module setting watches.
 	/// </summary>
 	[Serializable]
-	public class EventOfInterestConfiguration
+	public class EventOfInterestConfiguration : sdkIIdentical
 	{
 		public List<sdkEventOfInterest> EventsOfInterestColl;
 
@@ -18,6 +18,23 @@ namespace SDK.Tools
 		public EventOfInterestConfiguration (bool bCreateCollection)
 		{
 			if (bCreateCollection) {EventsOfInterestColl = new List<sdkEventOfInterest> ();}
+		}
+
+		//
+		// Same events with the same tags, in the same order
+		//
+		public bool IsIdentical (sdkIIdentical obj)
+		{
+			EventOfInterestConfiguration cfg = obj as EventOfInterestConfiguration;
+			if (cfg == null || (cfg.EventsOfInterestColl == null) != (EventsOfInterestColl == null)) {return false;}
+			if (EventsOfInterestColl == null) {return true;}
+			if (cfg.EventsOfInterestColl.Count != EventsOfInterestColl.Count) {return false;}
+
+			for (int i = 0; i < EventsOfInterestColl.Count; i++)
+			{
+				if (!EventsOfInterestColl[i].IsIdentical (cfg.EventsOfInterestColl[i])) {return false;}
+			}
+			return true;
 		}
 
 		public EventOfInterestConfiguration Duplicate ()
