@@ -144,7 +144,7 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
             // entry of PackageCollection is drawn.
             for (int i = 0; i < e.m_medialist.m_GraphicsList.Count; i++)
             {
-                if (e.m_sdkStreamPackage.Type == sdkMEDIATYPE.VIDEO)
+                if (e.m_sdkStreamPackage.Type == sdkMEDIATYPE.MEDIATYPE_VIDEO)
                 {
                     DrawRectangle drawRectangle = e.m_medialist.m_GraphicsList[i];
                     // For an int, GetHashCode returns the value itself, so this passes the channel
@@ -191,7 +191,7 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
                 {
                     // If no video stream is uncompressed with fixed-size samples, the id stays as
                     // it was, and after a format change that is -1, so every package is ignored.
-                    if (streaminfo.type == sdkMEDIATYPE.VIDEO
+                    if (streaminfo.type == sdkMEDIATYPE.MEDIATYPE_VIDEO
                         && streaminfo.vdoInfo.bFixedSizeSamples == 1 && streaminfo.vdoInfo.bTemporalCompression == 0)
                     {
                         m_MediaLiveSrcInfo = streaminfo.vdoInfo.imgInfo;

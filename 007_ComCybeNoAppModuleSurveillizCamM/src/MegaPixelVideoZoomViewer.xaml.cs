@@ -366,7 +366,7 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
                     return;
                 foreach (sdkSTREAMINFO stmInfo in m_MediaLiveSrc.StreamInfoList)
                 {
-                    if (stmInfo.type == sdkMEDIATYPE.VIDEO)
+                    if (stmInfo.type == sdkMEDIATYPE.MEDIATYPE_VIDEO)
                     {
                         // Only fixed-size samples without temporal compression are accepted,
                         // meaning frames that are already decoded and can be copied straight to
@@ -460,7 +460,7 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
                     // Discover what image format this video plays in.
                     foreach (sdkSTREAMINFO stmInfo in m_MediaLiveSrc.StreamInfoList)
                     {
-                        if (stmInfo.type == sdkMEDIATYPE.VIDEO && stmInfo.vdoInfo.bFixedSizeSamples == 1 && stmInfo.vdoInfo.bTemporalCompression == 0)
+                        if (stmInfo.type == sdkMEDIATYPE.MEDIATYPE_VIDEO && stmInfo.vdoInfo.bFixedSizeSamples == 1 && stmInfo.vdoInfo.bTemporalCompression == 0)
                         {
                             m_MediaLiveSrcInfo = stmInfo.vdoInfo.imgInfo;
                             m_iLiveSrcStreamID = stmInfo.id;
