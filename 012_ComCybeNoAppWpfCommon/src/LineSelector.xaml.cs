@@ -7,7 +7,9 @@ using System.Windows.Input;
 using Com.CybeNo.Foundation.Multimedia;
 using Com.CybeNo.Service.Multimedia;
 using Com.CybeNo.Service.DirectXWrapper; 
-using Com.CybeNo.Service.Media.Pipeline.Common;
+using ISourceBlock = SDK.Data.sdkIMediaSource;
+using VIDEO_DIM = SDK.Data.sdkVIDEO_DIM;
+using LINE = SDK.Data.sdkLINE;
 using Com.CybeNo.App.Wpf.Common.Properties;
 using Com.CybeNo.Foundation;
 using System.Drawing;
@@ -60,8 +62,8 @@ namespace Com.CybeNo.App.Wpf.Common
             _videoPreviewControl.VideoMouseLeftButtonUp += new EventHandler<VideoPreviewControl.VideoMouseEventArgs>(onPreviewContainer_MouseLeftButtonUp);
             _videoPreviewControl.VideoMouseLeftButtonDown += new EventHandler<VideoPreviewControl.VideoMouseEventArgs>(onPreviewContainer_MouseLeftButtonDown);
             _videoPreviewControl.WinFormVideoRedraw += new EventHandler<WinFormVideoRedrawArgs>(onWinFormVideoDisplaying);
-            _videoPreviewControl.MouseLeftButtonUp += new MouseButtonEventHandler(mouseDownEventHandler);
-            _videoPreviewControl.MouseLeftButtonDown += new MouseButtonEventHandler(mouseUpEventHandler);
+            _videoPreviewControl.MouseLeftButtonUp += new MouseButtonEventHandler(mouseUpEventHandler);
+            _videoPreviewControl.MouseLeftButtonDown += new MouseButtonEventHandler(mouseDownEventHandler);
             _videoPreviewControl.MouseMove += new MouseEventHandler(mouseMovingEventHandler);
             _mode = Behavior.Add;
         }

@@ -5,7 +5,8 @@ using System.Windows.Input;
 
 using Com.CybeNo.Service.Multimedia;
 using System.Drawing;
-using Com.CybeNo.Service.Media.Pipeline.Common;
+using ISourceBlock = SDK.Data.sdkIMediaSource;
+using VIDEO_DIM = SDK.Data.sdkVIDEO_DIM;
 using Com.CybeNo.Foundation.Multimedia;
 using Com.CybeNo.Service.DirectXWrapper;
 using Com.CybeNo.App.Common;
