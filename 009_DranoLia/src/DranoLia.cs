@@ -141,10 +141,19 @@ namespace DranoLia
   public class ALREDORPlayerClass : ISTWPlayer, ALREDORPlayer, _ISTWPlayerEvents_Event
   {
 
-    /// <summary>
+    [global::System.Runtime.InteropServices.DispId(4)]
+    public virtual extern short Stretch
+    {
+      /// <summary>
     /// Every member is an extern InternalCall forwarded to the COM object, and its DispId must
     /// match the interface entry with the same name; a mismatch calls the wrong native method.
     /// </summary>
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      set;
+    }
+
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.InteropServices.DispId(5)]
     public virtual extern short SetSurfaceSize([global::System.Runtime.InteropServices.In()] short width, [global::System.Runtime.InteropServices.In()] short height);
@@ -157,9 +166,93 @@ namespace DranoLia
     [global::System.Runtime.InteropServices.DispId(7)]
     public virtual extern short SaveBmpFile([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string path);
 
+    [global::System.Runtime.InteropServices.DispId(8)]
+    public virtual extern short AudioOn
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      set;
+    }
+
+    [global::System.Runtime.InteropServices.DispId(9)]
+    public virtual extern short Channel
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+    }
+
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.InteropServices.DispId(10)]
     public virtual extern short CheckDXVer();
+
+    [global::System.Runtime.InteropServices.DispId(11)]
+    public virtual extern short Deinterace
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      set;
+    }
+
+    [global::System.Runtime.InteropServices.DispId(12)]
+    public virtual extern short FocusEnable
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      set;
+    }
+
+    [global::System.Runtime.InteropServices.DispId(13)]
+    public virtual extern short FocusOn
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      set;
+    }
+
+    [global::System.Runtime.InteropServices.DispId(14)]
+    public virtual extern short Invert
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      set;
+    }
+
+    [global::System.Runtime.InteropServices.DispId(15)]
+    public virtual extern short OSDChannelShow
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      set;
+    }
+
+    [global::System.Runtime.InteropServices.DispId(16)]
+    public virtual extern int OSDTimeShow
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      set;
+    }
+
+    [global::System.Runtime.InteropServices.DispId(17)]
+    public virtual extern short PAL
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+    }
+
+    [global::System.Runtime.InteropServices.DispId(18)]
+    public virtual extern short Resolution
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+    }
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.InteropServices.DispId(19)]
@@ -176,6 +269,13 @@ namespace DranoLia
     /// <summary>
     /// The shown code gives no meaning for newVal; it is passed as a 16-bit value.
     /// </summary>
+    [global::System.Runtime.InteropServices.DispId(22)]
+    public virtual extern short VideoType
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+    }
+
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.InteropServices.DispId(23)]
     public virtual extern void InitPlayer([global::System.Runtime.InteropServices.In()] short newVal);
@@ -196,6 +296,31 @@ namespace DranoLia
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.InteropServices.DispId(25)]
     public virtual extern short DecodingVideo([global::System.Runtime.InteropServices.In()] int src, [global::System.Runtime.InteropServices.In()] int srcLen, [global::System.Runtime.InteropServices.In()] short srcHandling, [global::System.Runtime.InteropServices.In()] int dst, [global::System.Runtime.InteropServices.Out()] out int dstLen);
+
+    /// <summary>
+    /// The control's events, added and removed through the connection point as the event
+    /// interface declares them.
+    /// </summary>
+    [method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event global::DranoLia._ISTWPlayerEvents_FocusOnEventHandler FocusOn_Event;
+
+    [method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event global::DranoLia._ISTWPlayerEvents_LButtonDownEventHandler LButtonDown;
+
+    [method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event global::DranoLia._ISTWPlayerEvents_LButtonUpEventHandler LButtonUp;
+
+    [method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event global::DranoLia._ISTWPlayerEvents_LButtonDblClkEventHandler LButtonDblClk;
+
+    [method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event global::DranoLia._ISTWPlayerEvents_RButtonDownEventHandler RButtonDown;
+
+    [method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event global::DranoLia._ISTWPlayerEvents_RButtonUpEventHandler RButtonUp;
+
+    [method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event global::DranoLia._ISTWPlayerEvents_RButtonDblClkEventHandler RButtonDblClk;
   }
 
   /// <summary>
@@ -207,6 +332,15 @@ namespace DranoLia
   [global::System.Runtime.InteropServices.TypeLibType(((short)4160))]
   public interface ISTWPlayer
   {
+    [global::System.Runtime.InteropServices.DispId(4)]
+    short Stretch
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      set;
+    }
+
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.InteropServices.DispId(5)]
     short SetSurfaceSize([global::System.Runtime.InteropServices.In()] short width, [global::System.Runtime.InteropServices.In()] short height);
@@ -219,9 +353,93 @@ namespace DranoLia
     [global::System.Runtime.InteropServices.DispId(7)]
     short SaveBmpFile([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string path);
 
+    [global::System.Runtime.InteropServices.DispId(8)]
+    short AudioOn
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      set;
+    }
+
+    [global::System.Runtime.InteropServices.DispId(9)]
+    short Channel
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+    }
+
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.InteropServices.DispId(10)]
     short CheckDXVer();
+
+    [global::System.Runtime.InteropServices.DispId(11)]
+    short Deinterace
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      set;
+    }
+
+    [global::System.Runtime.InteropServices.DispId(12)]
+    short FocusEnable
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      set;
+    }
+
+    [global::System.Runtime.InteropServices.DispId(13)]
+    short FocusOn
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      set;
+    }
+
+    [global::System.Runtime.InteropServices.DispId(14)]
+    short Invert
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      set;
+    }
+
+    [global::System.Runtime.InteropServices.DispId(15)]
+    short OSDChannelShow
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      set;
+    }
+
+    [global::System.Runtime.InteropServices.DispId(16)]
+    int OSDTimeShow
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      set;
+    }
+
+    [global::System.Runtime.InteropServices.DispId(17)]
+    short PAL
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+    }
+
+    [global::System.Runtime.InteropServices.DispId(18)]
+    short Resolution
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+    }
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.InteropServices.DispId(19)]
@@ -234,6 +452,13 @@ namespace DranoLia
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.InteropServices.DispId(21)]
     void SetQuickSave();
+
+    [global::System.Runtime.InteropServices.DispId(22)]
+    short VideoType
+    {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      get;
+    }
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.InteropServices.DispId(23)]

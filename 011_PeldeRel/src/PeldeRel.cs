@@ -26,6 +26,70 @@ namespace PeldeRel
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(2)]
         short SetPause([In] short on);
+        [System.Runtime.InteropServices.DispId(4)]
+        short Resolution
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        [System.Runtime.InteropServices.DispId(5)]
+        short FrameRate
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        [System.Runtime.InteropServices.DispId(6)]
+        short BitRate
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        [System.Runtime.InteropServices.DispId(7)]
+        short VideoType
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        [System.Runtime.InteropServices.DispId(9)]
+        short Invert
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(10)]
+        short OSDShow
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(11)]
+        short MDOn
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(12)]
+        short MDSensitivity
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(13)]
+        short MDMapShow
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(14)]
         short SetMDSetup();
@@ -35,15 +99,47 @@ namespace PeldeRel
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(16)]
         short Disconnect();
+        [System.Runtime.InteropServices.DispId(17)]
+        short Stretch
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(18)]
         short SelectAllMDMap();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(19)]
         short ClearAllMDMap();
+        [System.Runtime.InteropServices.DispId(20)]
+        short CtrlShow
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(21)]
+        short MDMapGridShow
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(22)]
         short SetSurfaceSize([In] short Width, [In] short Height);
+        [System.Runtime.InteropServices.DispId(23)]
+        short CamOsdShow
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(24)]
         short SaveJpegFile([In, MarshalAs(UnmanagedType.BStr)] string path);
@@ -53,15 +149,79 @@ namespace PeldeRel
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(26)]
         void SendCamCtrlAx([In] short nCmd, [In] short nPar1, [In] short nPar2, [In] short nPar3);
+        [System.Runtime.InteropServices.DispId(27)]
+        short Deinterace
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(28)]
         void SetQSaveFolder([MarshalAs(UnmanagedType.BStr)] string path);
+        [System.Runtime.InteropServices.DispId(29)]
+        short EventCapture
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(30)]
         void SetQuickSave();
+        [System.Runtime.InteropServices.DispId(31)]
+        short UserStatus
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(33)]
+        short Channel
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(35)]
+        short PtzOn
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(36)]
+        short FocusEnable
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(37)]
+        short FocusOn
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(38)]
         short GetPause();
+        [System.Runtime.InteropServices.DispId(39)]
+        short VideoControlShow
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(40)]
         short MovePreset([In] short num);
@@ -80,12 +240,58 @@ namespace PeldeRel
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(45)]
         short GetRelayOn([In] short ch);
+        [System.Runtime.InteropServices.DispId(46)]
+        short PAL
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        [System.Runtime.InteropServices.DispId(47)]
+        short AudioOn
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(48)]
+        short MicOn
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(49)]
         short SetAudioVolume([In] short vol);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(50)]
         short SetMicVolume([In] short vol);
+        [System.Runtime.InteropServices.DispId(51)]
+        short MaxChannel
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        [System.Runtime.InteropServices.DispId(52)]
+        string ModelName
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        [System.Runtime.InteropServices.DispId(53)]
+        short Connection
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        [System.Runtime.InteropServices.DispId(54)]
+        int ModelCode
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(55)]
         short PtzFocus([In] short x);
@@ -98,12 +304,76 @@ namespace PeldeRel
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(58)]
         short PtzStop();
+        [System.Runtime.InteropServices.DispId(59)]
+        short OSDChannelShow
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(60)]
+        short OSDTimeShow
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(61)]
+        short OSDFpsShow
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(62)]
+        short OSDVideoLossShow
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(63)]
+        short OSDMDShow
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(64)]
+        short OSDSensorShow
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(65)]
         short StopFrameData([In] short on);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(66)]
         short PtzCmdMove([In] short cmd, [In] short speed);
+        [System.Runtime.InteropServices.DispId(67)]
+        short FrameDataHandling
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(68)]
+        short RecvDataFormat
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(69)]
         short SaveBmpFile([In, MarshalAs(UnmanagedType.BStr)] string path);
@@ -113,6 +383,14 @@ namespace PeldeRel
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(71)]
         void RunGroup([In] short nNum);
+        [System.Runtime.InteropServices.DispId(72)]
+        short USBPlay
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(74)]
         void USBPlayStartIndex([In, MarshalAs(UnmanagedType.BStr)] string strIndex);
@@ -131,6 +409,14 @@ namespace PeldeRel
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(79)]
         short ExFunction([In] short nCmd, [In] short nPar);
+        [System.Runtime.InteropServices.DispId(80)]
+        short PopupShow
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(81)]
         short ConnectMAC([In, MarshalAs(UnmanagedType.BStr)] string MAC, [In] short port, [In, MarshalAs(UnmanagedType.BStr)] string name, [In, MarshalAs(UnmanagedType.BStr)] string pwd, [In] short connecttype);
@@ -147,6 +433,18 @@ namespace PeldeRel
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(85)]
         short ChangeVideoType([In] short type, [In] short res, [In] short FrameRate, [In] short bit, [In] short atc);
+        [System.Runtime.InteropServices.DispId(86)]
+        short atc
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        [System.Runtime.InteropServices.DispId(87)]
+        int HTTPPort
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(88)]
         short ConnectDDNS([In, MarshalAs(UnmanagedType.BStr)] string server, [In, MarshalAs(UnmanagedType.BStr)] string domain, [In, MarshalAs(UnmanagedType.BStr)] string name, [In, MarshalAs(UnmanagedType.BStr)] string pwd, [In] short connecttype);
@@ -157,7 +455,22 @@ namespace PeldeRel
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
         System.Runtime.InteropServices.DispId(89)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        string getDomain2IP([In, MarshalAs(UnmanagedType.BStr)] string server, [In, MarshalAs(UnmanagedType.BStr)] string domain, out short port);
+        string getDomain2IP([In, MarshalAs(UnmanagedType.BStr)] string server, [In, MarshalAs(UnmanagedType.BStr)] string domain, out short port);        [System.Runtime.InteropServices.DispId(90)]
+        string MACAddress
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        [System.Runtime.InteropServices.DispId(91)]
+        string ServerName
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_ChannelName([In] short channel);
+
     }
     #endregion
 
