@@ -37,7 +37,7 @@ namespace DirectoryUtilities
 namespace OffLine.Installer
 {
     [RunInstaller(true)]
-    public class InstallerClass : Installer
+    public class InstallerClass : System.Configuration.Install.Installer
     {
 
         public InstallerClass()
