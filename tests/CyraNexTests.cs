@@ -162,5 +162,12 @@ namespace GalraTix.Tests
 			Assert.False (Functions.GetInt ("brightness", "brightness", ref value));
 			Assert.Equal (42, value);
 		}
+
+		[Fact]
+		public void CamInfoAnswersFalseForAnEmptyAddress ()
+		{
+			string result = "";
+			Assert.False (Functions.getCyraNexCamInfo ("admin", "admin", "", 80, "/ini.htm", ref result));
+		}
 	}
 }

@@ -228,6 +228,7 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
             m_szFrameRate = cfg.m_szFrameRate;
             m_iStreamType = cfg.m_iStreamType;
             Configuration = cfg;
+            SetFrameRate();
         }
 
         private void buNetwork_Click(object sender, RoutedEventArgs e)

@@ -9,11 +9,19 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
     {
         /// <summary>
         /// An HTTP GET of path (with its query) on the camera with basic credentials; result gets the
-        /// reply text and true is returned when a reply was read.
+        /// reply text and true is returned when a reply was read. An address that makes no URI, such
+        /// as an empty one, answers false as a camera that does not answer does.
         /// </summary>
         public static bool getCyraNexCamInfo(string username, string password, string serverIP, int serverPort, string path, ref string result)
         {
-            return CyraNexPTZ.setCommand(username, password, serverIP, serverPort, path, ref result);
+            try
+            {
+                return CyraNexPTZ.setCommand(username, password, serverIP, serverPort, path, ref result);
+            }
+            catch (UriFormatException)
+            {
+                return false;
+            }
         }
 
         /// <summary>

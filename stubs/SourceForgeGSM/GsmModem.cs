@@ -1,7 +1,6 @@
 // Stand-in for the SourceForge.GSM library together with the GSM modem behind it (a device on a
 // serial port, which this machine cannot reach). It sends nothing: each message it is asked to
-// send is recorded in GsmModem.SentMessages with its port, number, text and options, raised
-// through GsmModem.MessageSent, and printed.
+// send is recorded in GsmModem.SentMessages with its port, number, text and options, and printed.
 using System;
 using System.Collections.Generic;
 using SourceForge.GSM.EventArg;
@@ -54,7 +53,6 @@ namespace SourceForge.GSM.Parse
 	public class ModemReply
 	{
 		public bool IsOK;
-		public string Text;
 	}
 }
 
@@ -74,13 +72,10 @@ namespace SourceForge.GSM
 		static List<MessageSentEventArgs> s_lsSent = new List<MessageSentEventArgs> ();
 		ComSetting m_Setting;
 		bool m_bOpen;
-		int m_iReference;
 
 		//
 		// Every message sent through any modem of the process
 		//
-		public static event EventHandler<MessageSentEventArgs> MessageSent;
-
 		public static List<MessageSentEventArgs> SentMessages {get {lock (s_lsSent) {return new List<MessageSentEventArgs> (s_lsSent);}}}
 
 		public static void ClearSentMessages () {lock (s_lsSent) {s_lsSent.Clear ();}}
@@ -95,15 +90,13 @@ namespace SourceForge.GSM
 
 		public ModemReply Send (SmsSubmitPdu pdu)
 		{
-			if (!m_bOpen) {return new ModemReply {IsOK = false, Text = "ERROR"};}
+			if (!m_bOpen) {return new ModemReply {IsOK = false};}
 
 			MessageSentEventArgs e = new MessageSentEventArgs {PortName = m_Setting.PortName, Message = pdu};
 			lock (s_lsSent) {s_lsSent.Add (e);}
 			Console.WriteLine ("gsm: {0} ({1} baud) to {2}{3}{4}{5}: {6}", e.PortName, m_Setting.BaudRate, pdu.Number,
 				pdu.ServiceCenter != null ? " via " + pdu.ServiceCenter : "", pdu.IsUnicode ? " UCS-2" : "", pdu.IsFlash ? " flash" : "", pdu.Text);
-			EventHandler<MessageSentEventArgs> h = MessageSent;
-			if (h != null) {h (this, e);}
-			return new ModemReply {IsOK = true, Text = "+CMGS: " + (++m_iReference)};
+			return new ModemReply {IsOK = true};
 		}
 
 		public void Close () {m_bOpen = false;}
