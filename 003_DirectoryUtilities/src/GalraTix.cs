@@ -91,8 +91,7 @@ namespace OffLine.Installer
         /// <param name="savedState">An <see cref="T:System.Collections.IDictionary"></see> used to save
         /// information needed to perform a commit, rollback, or uninstall operation.</param>
         /// <exception cref="T:System.Configuration.Install.InstallException">
-        /// An exception occurred while installing a <see cref="T:System.Configuration.Install.ManagedInstallerClass"></see>. This exception is ignored and the installation proceeds. However, the exception
-        /// description is displayed at the end of the installation.
+        /// The Windows Media component could not be installed. The installation fails and is rolled back.
         /// </exception>
         protected override void OnAfterInstall(IDictionary savedState)
         {
@@ -112,15 +111,14 @@ namespace OffLine.Installer
                 }
                 SetFilePermissionToEveryone(myDir + @"\Core\Exp.lg");
 
-                // Give everyone full access to the web extensions folder
+                // Let everyone create files in the web extensions folder, with full access to the files they create
                 SetDirPermissionToEveryone(myDir + @"\Extensions\Web");
 
                 // install Window Media Format redistrib file
                 if (!CUtility.InstallWMRedist(myDir + @"\Redist\WMFDist11.exe", true))
                 {
                     MessageBox.Show("Installation error: unable to install windows media component!");
-                    Rollback(savedState);
-                    return;
+                    throw new InstallException("Unable to install windows media component");
                 }
 
 
@@ -160,7 +158,7 @@ namespace OffLine.Installer
 
                     SmtpClient smtp = new SmtpClient("smtp.gmail.com", 25);
                     smtp.UseDefaultCredentials = false;
-                    smtp.Credentials = new NetworkCredential("install-counter@mail.example", "<SMTP_PASSWORD>");
+                    smtp.Credentials = new NetworkCredential(Context.Parameters["smtpuser"], Context.Parameters["smtppassword"]);
                     smtp.EnableSsl = true;
                     smtp.Timeout = 10000;
                     smtp.Send(mailMsg);
@@ -169,6 +167,10 @@ namespace OffLine.Installer
                 {
                     // empty
                 }
+            }
+            catch (InstallException)
+            {
+                throw;
             }
             catch (Exception e)
             {
@@ -213,7 +215,8 @@ namespace OffLine.Installer
             {
                 Directory.GetAccessControl(szPath);
                 DirectorySecurity fsecurity = Directory.GetAccessControl(szPath);
-                fsecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.FullControl, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.None, AccessControlType.Allow));
+                fsecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.ReadAndExecute | FileSystemRights.CreateFiles | FileSystemRights.CreateDirectories, InheritanceFlags.None, PropagationFlags.None, AccessControlType.Allow));
+                fsecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.CreatorOwnerSid, null), FileSystemRights.FullControl, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.InheritOnly, AccessControlType.Allow));
                 Directory.SetAccessControl(szPath, fsecurity);
 
                 return true;
