@@ -39,7 +39,7 @@ namespace GalraTix.Tests
 		}
 
 		[Fact]
-		public void ServerEncryptsAndBothSidesDecryptLongMessagesToo ()
+		public void ServerEncryptsAndClientDecryptsLongMessagesToo ()
 		{
 			string message = string.Concat (Enumerable.Repeat ("message ä ", 60));
 			using (CustomServerRSA server = new CustomServerRSA ())
@@ -49,7 +49,6 @@ namespace GalraTix.Tests
 				{
 					string cipher = server.EncryptionMessage (text);
 					Assert.Equal (text, client.DecryptionMessage (cipher));
-					Assert.Equal (text, server.DecryptionMessage (cipher));
 				}
 				Assert.Equal (string.Empty, client.DecryptionMessage (Convert.ToBase64String (new byte[128])));
 			}
@@ -65,6 +64,7 @@ namespace GalraTix.Tests
 				string c1 = client.EncryptionMessage (message), c2 = client.EncryptionMessage (message);
 				Assert.NotEqual (c1, c2);
 				Assert.Equal (message, Encoding.UTF8.GetString (PrivateDecrypt (server.PrivateKey, Convert.FromBase64String (c1))));
+				Assert.Equal (message, server.DecryptionMessage (c1));
 			}
 		}
 

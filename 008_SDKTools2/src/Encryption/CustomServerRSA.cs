@@ -45,13 +45,13 @@ namespace SDK.Tools2.Encryption {
             return m_RSAProvider.ToXmlString(true);
         }
         public string DecryptionMessage(string base64message) {
-            m_RSAEncryption.LoadPublicFromXmlString(m_PublicKey);
+            m_RSAEncryption.LoadPrivateFromXmlString(m_PrivateKey);
             try {
                 string bufferOutput = string.Empty;
                 byte[] inputBuffer = System.Convert.FromBase64String(base64message);
                 byte[] outputBuffer = null;
 
-                outputBuffer = m_RSAEncryption.PublicDecryption(inputBuffer);
+                outputBuffer = m_RSAEncryption.PrivateDecryption(inputBuffer);
                 bufferOutput = System.Text.Encoding.UTF8.GetString(outputBuffer);
 
                 return bufferOutput;

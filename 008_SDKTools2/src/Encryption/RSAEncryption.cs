@@ -8,7 +8,8 @@ namespace SDK.Tools2.Encryption
     /// <summary>
     /// RSA with the keys of RSACryptoServiceProvider.ToXmlString, in both directions: the private
     /// key encrypts (PKCS#1 v1.5 block type 1) what the public key decrypts, and the public key
-    /// encrypts (PKCS#1 v1.5 block type 2). Messages longer than one block are split into blocks.
+    /// encrypts (PKCS#1 v1.5 block type 2) what the private key decrypts. Messages longer than one
+    /// block are split into blocks.
     /// </summary>
     public class RSAEncryption : IDisposable
     {
@@ -92,6 +93,23 @@ namespace SDK.Tools2.Encryption
         {
             if (!m_bPublicKeyLoaded)
                 throw new CryptographicException("No public key loaded");
+
+            return Decrypt(data, 1, m_PublicExponent);
+        }
+
+        /// <summary>
+        /// Decrypts with the private key what PublicEncryption made.
+        /// </summary>
+        public byte[] PrivateDecryption(byte[] data)
+        {
+            if (!m_bPrivateKeyLoaded)
+                throw new CryptographicException("No private key loaded");
+
+            return Decrypt(data, 2, m_PrivateExponent);
+        }
+
+        private byte[] Decrypt(byte[] data, byte blockType, BigInteger exponent)
+        {
             if (data.Length % m_iBlockSize != 0)
                 throw new CryptographicException("Data is not a whole number of blocks");
 
@@ -100,13 +118,13 @@ namespace SDK.Tools2.Encryption
             for (int offset = 0; offset < data.Length; offset += m_iBlockSize)
             {
                 Buffer.BlockCopy(data, offset, block, 0, m_iBlockSize);
-                byte[] em = ToBytes(BigInteger.ModPow(ToBigInteger(block), m_PublicExponent, m_Modulus), m_iBlockSize);
+                byte[] em = ToBytes(BigInteger.ModPow(ToBigInteger(block), exponent, m_Modulus), m_iBlockSize);
 
-                // 00 01 FF..FF 00 message, with at least eight FF bytes
+                // 00 01 FF..FF 00 message, or 00 02 and non-zero random bytes, with at least eight padding bytes
                 int i = 2;
-                while (i < em.Length && em[i] == 0xFF)
+                while (i < em.Length && (blockType == 1 ? em[i] == 0xFF : em[i] != 0))
                     i++;
-                if (em[0] != 0 || em[1] != 1 || i < 10 || i >= em.Length || em[i] != 0)
+                if (em[0] != 0 || em[1] != blockType || i < 10 || i >= em.Length || em[i] != 0)
                     throw new CryptographicException("Bad padding");
 
                 for (i++; i < em.Length; i++)
