@@ -99,6 +99,8 @@ namespace GalraTix.Tests
 			Assert.Equal (SdkGUIDs.MediaSubtype_MJPG, feed.StreamInfoList[0].vdoInfo.imgInfo.formatType);
 			Assert.Equal (8000, feed.StreamInfoList[1].adoInfo.nSamplesPerSec);
 			Assert.Null (OwnerOf (feed).get_StreamInfos (1));
+			// a format change that arrives after the close is dropped
+			OwnerOf (feed).GetType ().GetMethod ("m_HttpStream_SourceFormatChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke (OwnerOf (feed), new object[] {null, EventArgs.Empty});
 		}
 
 		[Fact]

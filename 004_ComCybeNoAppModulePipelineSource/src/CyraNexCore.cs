@@ -451,14 +451,18 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
     }
 
     /// <summary>
-    /// The new stream info is stored and also pushed to the feed.
+    /// The new stream info is stored and also pushed to the feed; after the feed is closed the
+    /// change is dropped.
     /// </summary>
     void m_HttpStream_SourceFormatChanged(object sender, EventArgs e)
     {
       lock (m_Sync)
       {
-        m_StrmInfo = m_HttpStream.StreamInfoList;
-        m_feed.Set_StreamInfoColl(this, m_StrmInfo);
+        if (m_feed != null)
+        {
+          m_StrmInfo = m_HttpStream.StreamInfoList;
+          m_feed.Set_StreamInfoColl(this, m_StrmInfo);
+        }
       }
     }
 
