@@ -77,6 +77,11 @@ namespace GalraTix.Tests
 			Assert.False (sent[0].Message.IsUnicode || sent[0].Message.IsFlash);
 
 			Run (Config (1, Setting ("a", Motion), Setting ("b", Other), Setting ("c", Motion)), 0, core => Assert.Equal (new[] {Motion, Other}, core.EventOfInterests));
+			// a setting without an event collection or event configuration leaves the module interested in nothing
+			mobileSetting noCollection = Setting ("n", Motion), noEvents = Setting ("e", Motion);
+			noCollection.EOICfg.EventsOfInterestColl = null;
+			noEvents.EOICfg = null;
+			Run (Config (1, Setting ("a", Motion), noCollection, noEvents), 0, core => Assert.Empty (core.EventOfInterests));
 		}
 
 		[Fact]
@@ -158,6 +163,13 @@ namespace GalraTix.Tests
 			cfg.cmbAdvance[0].ChannelNum[3] = true;
 			Assert.False (factory.IsIdenticalConf (saved, SdkTools.SerializeObject (cfg)));
 			Assert.False (factory.IsIdenticalConf (saved, new byte[] {0}));
+
+			// a duplicate is edited apart from its original
+			VisualAppModuleConfiguration copy = cfg.Duplicate ();
+			copy.cmbAdvance[0].ChannelNum[5] = true;
+			copy.cmbAdvance[0].EOICfg.EventsOfInterestColl.Clear ();
+			Assert.False (cfg.cmbAdvance[0].ChannelNum[5]);
+			Assert.False (copy.IsIdentical (cfg));
 
 			factory.ResetConfigurationToDefault ();
 			Assert.True (factory.IsIdenticalConf (defaults, factory.Settings));

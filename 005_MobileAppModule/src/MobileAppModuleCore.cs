@@ -152,7 +152,7 @@ namespace MobileAppModule
            
             for (int i = 0; i < m_Cfg.cmbAdvance.Count; i++)
             {
-                if (m_Cfg.cmbAdvance[i].EOICfg == null && m_Cfg.cmbAdvance[i].EOICfg.EventsOfInterestColl == null)
+                if (m_Cfg.cmbAdvance[i].EOICfg == null || m_Cfg.cmbAdvance[i].EOICfg.EventsOfInterestColl == null)
                 {
                     this.m_lsEvtOfInterest = new Guid[0];
                     return;
@@ -485,7 +485,9 @@ namespace MobileAppModule
                 SingletonMobileSMS sms = SingletonMobileSMS.GetInstance();
                 sms.CloseState = true;
                 
-                Console.WriteLine(HandleThread.ThreadState);
+                // A setting without events leaves the core with no handling thread.
+                if (HandleThread != null)
+                    Console.WriteLine(HandleThread.ThreadState);
 
             }
             catch (NullReferenceException e)

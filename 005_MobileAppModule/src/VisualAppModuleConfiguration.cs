@@ -153,11 +153,11 @@ namespace MobileAppModule
             for (int i = 0; i < cfg.cmbAdvance.Count; i++)
             {
                 mobileSetting info = new mobileSetting();
-                // EOICfg and ChannelNum are assigned by reference, so the new setting shares them
-                // with the source.
-                info.EOICfg = cfg.cmbAdvance[i].EOICfg;
+                // EOICfg and ChannelNum are copied, so editing the new setting leaves the source as
+                // it was.
+                info.EOICfg = cfg.cmbAdvance[i].EOICfg == null ? null : cfg.cmbAdvance[i].EOICfg.Duplicate();
                 info.msSaveInterval = cfg.cmbAdvance[i].msSaveInterval;
-                info.ChannelNum = cfg.cmbAdvance[i].ChannelNum;
+                info.ChannelNum = new List<bool>(cfg.cmbAdvance[i].ChannelNum);
                 info.msStorageFolder = cfg.cmbAdvance[i].msStorageFolder;
                 info.nSMSMessageTag = cfg.cmbAdvance[i].nSMSMessageTag;
                 info.SettingName = cfg.cmbAdvance[i].SettingName;
