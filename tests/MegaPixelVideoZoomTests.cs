@@ -120,9 +120,9 @@ namespace GalraTix.Tests
 			Assert.Equal (9, worker.m_MediaLiveSrcInfo.nWidth);
 			Assert.Equal (2, worker.m_GraphicsList.ID);
 
-			Func<int> queued = () => ((System.Collections.ICollection) typeof (MediaWorker).GetField ("m_DrawQueue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue (worker)).Count;
+			Queue<MediaWorker.DrawEventArgsClass> queue = (Queue<MediaWorker.DrawEventArgsClass>) typeof (MediaWorker).GetField ("m_DrawQueue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue (worker);
 			for (int i = 0; i < 3; i++) {feed.InjectMediaData (owner, new List<sdkStreamPackage> {SdkModuleTests.Frame (new byte[] {1})});}
-			Assert.Equal (0, queued ());
+			Assert.Equal (0, queue.Count);
 
 			for (int i = 0; i < 7; i++)
 			{
@@ -130,8 +130,12 @@ namespace GalraTix.Tests
 				p.StreamID = 1;
 				feed.InjectMediaData (owner, new List<sdkStreamPackage> {p});
 			}
-			Assert.Equal (5, queued ());
+			Assert.Equal (5, queue.Count);
 
+			// queued frames keep the format they came in
+			feed.Set_StreamInfoColl (owner, new List<sdkSTREAMINFO> {Info (2, 1, 0)});
+			Assert.Equal (10, worker.m_MediaLiveSrcInfo.nWidth);
+			Assert.All (queue, a => Assert.Equal (9, a.m_ImageInfo.nWidth));
 			feed.Set_StreamInfoColl (owner, new List<sdkSTREAMINFO> {Info (0, 0, 1)});
 			Assert.Equal (-1, worker.m_iLiveSrcStreamID);
 		}

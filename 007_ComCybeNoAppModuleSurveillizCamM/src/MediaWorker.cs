@@ -16,11 +16,16 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
         {
             public MediaWorker m_medialist;
             public sdkStreamPackage m_sdkStreamPackage;
+            /// <summary>
+            /// The image information of the stream when the package was queued.
+            /// </summary>
+            public sdkIMAGEINFORMATION m_ImageInfo;
 
-            public DrawEventArgsClass(MediaWorker medialist, sdkStreamPackage sdkstreampackage)
+            public DrawEventArgsClass(MediaWorker medialist, sdkStreamPackage sdkstreampackage, sdkIMAGEINFORMATION imageinfo)
             {
                 this.m_medialist = medialist;
                 this.m_sdkStreamPackage = sdkstreampackage;
+                this.m_ImageInfo = imageinfo;
             }
         }
 
@@ -140,8 +145,8 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
 
         public void channelGraphics_Triggered(Object sender, DrawEventArgsClass e)
         {
-            // Every rectangle receives the same frame and crops its own region. Only the first
-            // entry of PackageCollection is drawn.
+            // Every rectangle receives the same frame and crops its own region, drawn with the image
+            // information it was queued with. Only the first entry of PackageCollection is drawn.
             for (int i = 0; i < e.m_medialist.m_GraphicsList.Count; i++)
             {
                 if (e.m_sdkStreamPackage.Type == sdkMEDIATYPE.MEDIATYPE_VIDEO)
@@ -149,9 +154,9 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
                     DrawRectangle drawRectangle = e.m_medialist.m_GraphicsList[i];
                     // For an int, GetHashCode returns the value itself, so this passes the channel
                     // ID.
-                    drawRectangle.popLiveVideo.draw_process(e.m_medialist.m_GraphicsList.ID.GetHashCode(), e.m_medialist.m_MediaLiveSrcInfo.formatType, e.m_medialist.m_MediaLiveSrcInfo.orientation,
-                        e.m_sdkStreamPackage.PackageCollection[0].byData, e.m_sdkStreamPackage.PackageCollection[0].cbEffectiveData, e.m_medialist.m_MediaLiveSrcInfo.nWidth, e.m_medialist.m_MediaLiveSrcInfo.nHeight,
-                        e.m_medialist.m_MediaLiveSrcInfo.nLinePitch, drawRectangle.Rectangle
+                    drawRectangle.popLiveVideo.draw_process(e.m_medialist.m_GraphicsList.ID.GetHashCode(), e.m_ImageInfo.formatType, e.m_ImageInfo.orientation,
+                        e.m_sdkStreamPackage.PackageCollection[0].byData, e.m_sdkStreamPackage.PackageCollection[0].cbEffectiveData, e.m_ImageInfo.nWidth, e.m_ImageInfo.nHeight,
+                        e.m_ImageInfo.nLinePitch, drawRectangle.Rectangle
                         , e.m_medialist.PanelWidth, e.m_medialist.PanelHeight );     
                 }
             }
@@ -234,7 +239,7 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
                             if (Triggered != null
                                 && m_DrawQueue.Count < m_QueueMaxSize)
                             {
-                                m_DrawQueue.Enqueue(new DrawEventArgsClass(this, streampackage.Dupliclate()));                                
+                                m_DrawQueue.Enqueue(new DrawEventArgsClass(this, streampackage.Dupliclate(), m_MediaLiveSrcInfo));                                
                             }
                         }
                     }

@@ -161,9 +161,9 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
         private sdkIDataAdapter m_DatAdapter;             // An data adapter for accessing the system.
         private MegaPixelVideoZoomoCore m_Core;             // The core object responsible to initialize this module and its GUI.
 
-        private static sdkIMediaSource m_MediaLiveSrc;
-        private static sdkIMAGEINFORMATION m_MediaLiveSrcInfo; // Use this as an example to show how to get the image information.
-        private static int m_iLiveSrcStreamID;
+        private sdkIMediaSource m_MediaLiveSrc;
+        private sdkIMAGEINFORMATION m_MediaLiveSrcInfo; // Use this as an example to show how to get the image information.
+        private int m_iLiveSrcStreamID;
         private System.Windows.Forms.Panel myPanel;
 
         List<String> list_Channel;
@@ -457,7 +457,9 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
                 {
                     m_MediaLiveSrc = chnlPipelines[iSelectChannelNum].RenderPoint.VideoDataPoint;
 
-                    // Discover what image format this video plays in.
+                    // Discover what image format this video plays in; without a usable stream no
+                    // package matches.
+                    m_iLiveSrcStreamID = -1;
                     foreach (sdkSTREAMINFO stmInfo in m_MediaLiveSrc.StreamInfoList)
                     {
                         if (stmInfo.type == sdkMEDIATYPE.MEDIATYPE_VIDEO && stmInfo.vdoInfo.bFixedSizeSamples == 1 && stmInfo.vdoInfo.bTemporalCompression == 0)
@@ -587,6 +589,8 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
                             // resize never affects other selected rectangles.
                             viewer.m_GraphicsList.UnselectAll();
                             selected.Selected = true;
+                            // An existing rectangle is resized, so MouseUp keeps it whatever its size.
+                            theLastDrawObject = false;
                             break;
                         }
                     }
@@ -670,8 +674,8 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
         }
 
         /// <summary>
-        /// On closing, the selection is reduced to the active pop-up's rectangle, which is normally
-        /// the window being closed; m_window_Closed then deletes that selection.
+        /// On closing, the selection is reduced to the rectangle of the window being closed;
+        /// m_window_Closed then deletes that selection.
         /// </summary>
         private void m_window_Closing(object sender, EventArgs e)
         {
@@ -684,7 +688,7 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
                     for (int j = 0; j < graphicslist.Count; j++)
                     {
                         DrawRectangle draw = graphicslist[j];
-                        if (draw.popLiveVideo.IsActive)
+                        if (draw.popLiveVideo == sender)
                             draw.Selected = true;
                     }
                 }

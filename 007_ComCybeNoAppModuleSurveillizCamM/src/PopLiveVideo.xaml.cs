@@ -82,12 +82,12 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
 
             if (popRectangle.X > popnWidth)
             {
-                popRectangle.Width = popnWidth;
+                popRectangle.X = popnWidth;
             }
 
             if (popRectangle.Y > popnHeight)
             {
-                popRectangle.Height = popnHeight;
+                popRectangle.Y = popnHeight;
             }
 
             // Clips the right and bottom edges to the image bounds.
