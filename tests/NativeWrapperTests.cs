@@ -74,7 +74,9 @@ namespace GalraTix.Tests
 		[Fact]
 		public void RegionIndexingAndArecontRelease ()
 		{
-			new RegionIndexing ().Dispose ();
+			RegionIndexing indexing = new RegionIndexing ();
+			indexing.Dispose ();
+			indexing.Dispose ();
 			new ArecontSDK ().Dispose ();
 		}
 	}

@@ -440,10 +440,15 @@ namespace Com.CybeNo.Service.CV.ObjectTracking
 
 		/// <summary>
 		/// Both branches run the same native teardown. The finalizer path goes through
-		/// FinalCleanup.
+		/// FinalCleanup. m_p is set to null after the teardown, so a second Dispose releases
+		/// nothing.
 		/// </summary>
 		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
+			if (this.m_p == null)
+			{
+				return;
+			}
 			if (disposing)
 			{
 				BlobRegionIndexing_v81* ptr = (BlobRegionIndexing_v81*)this.m_p;
@@ -459,6 +464,7 @@ namespace Com.CybeNo.Service.CV.ObjectTracking
 			{
 				this.FinalCleanup();
 			}
+			this.m_p = null;
 		}
 
 		public void Dispose()
