@@ -1,5 +1,3 @@
-#pragma warning disable 465
-
 namespace DranoLia
 {
 
@@ -77,10 +75,16 @@ namespace DranoLia
             remove { remove_RButtonDblClk(value); }
         }
 
+        ~_ISTWPlayerEvents_EventProvider()
+        {
+            Cleanup();
+        }
+
         /// <summary>
-        /// Unadvises every sink and releases the connection point; called by Dispose.
+        /// Unadvises every sink and releases the connection point; called by Dispose and the
+        /// finalizer.
         /// </summary>
-        private void Finalize()
+        private void Cleanup()
         {
             global::System.Threading.Monitor.Enter(this);
             try

@@ -557,9 +557,9 @@ namespace DranoLia
 
         public void Dispose()
         {
-            // Finalize is called directly here. SuppressFinalize then keeps the garbage collector
-            // from calling it a second time for this object.
-            Finalize();
+            // The finalizer's cleanup runs here. SuppressFinalize then keeps the garbage collector
+            // from running it a second time for this object.
+            Cleanup();
             global::System.GC.SuppressFinalize(this);
         }
 

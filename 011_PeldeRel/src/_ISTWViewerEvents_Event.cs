@@ -1,5 +1,3 @@
-#pragma warning disable 465
-
 namespace PeldeRel
 {
     using System;
@@ -74,10 +72,16 @@ namespace PeldeRel
             remove { FocusOn -= value; }
         }
 
+        ~_ISTWViewerEvents_EventProvider()
+        {
+            Cleanup();
+        }
+
         /// <summary>
-        /// Unadvises every sink and releases the connection point; called by Dispose.
+        /// Unadvises every sink and releases the connection point; called by Dispose and the
+        /// finalizer.
         /// </summary>
-        private void Finalize()
+        private void Cleanup()
         {
             Monitor.Enter(this);
             try

@@ -1769,8 +1769,8 @@ namespace PeldeRel
         
         public void Dispose()
         {
-            this.Finalize();
-            // Keeps the finalizer from running again after Dispose has already called it.
+            this.Cleanup();
+            // Keeps the finalizer from running again after Dispose has already run its cleanup.
             GC.SuppressFinalize(this);
         }
     }
