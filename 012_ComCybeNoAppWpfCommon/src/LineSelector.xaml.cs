@@ -338,9 +338,12 @@ namespace Com.CybeNo.App.Wpf.Common
                     _newLine_radioButton.Visibility = Visibility.Collapsed;
                     _deleteLine_radioButton.Visibility = Visibility.Collapsed;                    
                     _clear_button.Visibility = Visibility.Visible;                   
-                    // Switching to single-line mode keeps only the most recently added line.
+                    // Switching to single-line mode keeps only the most recently added line, or the
+                    // newest remaining line when that one is no longer selected.
                     if (_lines.Count > 0)
                     {
+                        if (_latest == null || !_lines.Contains(_latest.Value))
+                            _latest = _lines[_lines.Count - 1];
                         _lines.Clear();
                         _lines.Add(_latest.Value);
                     }

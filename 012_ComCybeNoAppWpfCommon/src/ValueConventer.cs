@@ -361,7 +361,8 @@ namespace Com.CybeNo.App.Wpf.Common {
             {
                 itemsToHandle = e.NewItems;
             }
-            else if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove)
+            if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove ||
+                e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Replace)
             {
                 foreach (IValueConverter vc in e.OldItems)
                 {
