@@ -108,8 +108,6 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
             System.Net.WebRequest req = null;
 
             bool bRet = false;
-            
-            byte[] bufferCache = null;
 
             try
             {
@@ -129,7 +127,6 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
                     {
                         using (StreamReader sr = new StreamReader(resp.GetResponseStream(), Encoding.UTF8))
                         {
-                            szRead = "";
                             szRead = sr.ReadToEnd();
 
                             result = szRead;
@@ -151,7 +148,6 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
                         using (StreamReader sr = new StreamReader(writer, Encoding.UTF8))
                         {
 
-                            szRead = "";
                             szRead = sr.ReadToEnd();
 
                             result = functionCMD + " Error " + szRead;
@@ -164,11 +160,6 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
             }
             finally
             {
-                if (bufferCache != null)
-                {
-                    bufferCache = null;
-                }
-
                 if (uri != null)
                 {
                     uri = null;

@@ -112,7 +112,7 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
             if (SdkEventGUIDs.IsPTZCommand(e.EventUID))
             {
               // parameters
-              double m_speed = 0.3;  // default value
+              double speed = 0.3;  // default value
               object tmpPara = null;
               if (e.tagAdditionalDat != null)
               {
@@ -121,10 +121,10 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
                 // the speed stays 0.3.
                 if (tmpPara != null && tmpPara is double)
                 {
-                  m_speed = (double)tmpPara;
+                  speed = (double)tmpPara;
 
-                  if (m_speed < 0) m_speed = 0;
-                  if (m_speed > 1) m_speed = 1;
+                  if (speed < 0) speed = 0;
+                  if (speed > 1) speed = 1;
                 }
               }
             
@@ -293,7 +293,7 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
     #endregion
 
 
-    #region PublicProterty
+    #region PublicProperty
 
     /// <summary>
     /// Get the video feed.
@@ -350,13 +350,6 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
         string strVideoHeader = "";
         Guid VideoMediaSubType = Guid.Empty;
 
-        Guid AudioMediaSubtype = Guid.Empty;
-
-
-        Guid SpeciallyCaseGUID = HttpStreamSpeciallyCase.CyraNex;
-
-        AudioMediaSubtype = SdkGUIDs.MediaSubtype_PCMU;
-
 
         HttpStreamSourceType.Source SourceType = m_Cfg.m_iSourceType;
         if (SourceType == HttpStreamSourceType.Source.MPEG4 || SourceType == HttpStreamSourceType.Source.H264)
@@ -382,13 +375,11 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
           VideoMediaSubType = SdkGUIDs.MediaSubtype_MJPG;
         }
 
-        string strAudioHeader = "audio/x-wav";
-        
         cfg.szServerPath = strServerUrl;
         cfg.szMediaHeader = strVideoHeader;
-        cfg.szAudioHeader = strAudioHeader;
+        cfg.szAudioHeader = "audio/x-wav";
         cfg.SourceType = SourceType;
-        cfg.SpeciallyCaseGUID = SpeciallyCaseGUID;
+        cfg.SpeciallyCaseGUID = HttpStreamSpeciallyCase.CyraNex;
 
         
 
@@ -399,11 +390,11 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
         // 64000 and 16000 × 8 = 128000.
         if (m_Cfg.m_iAudioSampleRate == 0)   /// 8000 Hz
         {
-          this.m_HttpStream.SetAudioInfo(AudioMediaSubtype, 8, 8000, 64000, 1);
+          this.m_HttpStream.SetAudioInfo(SdkGUIDs.MediaSubtype_PCMU, 8, 8000, 64000, 1);
         }
         else                               /// 16000 Hz
         {
-          this.m_HttpStream.SetAudioInfo(AudioMediaSubtype, 8, 16000, 128000, 1);
+          this.m_HttpStream.SetAudioInfo(SdkGUIDs.MediaSubtype_PCMU, 8, 16000, 128000, 1);
         }
 
         // Handlers are attached before Start so that no early data or format change is missed.
@@ -427,7 +418,7 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
     #region HttpStream message
     void m_HttpStream_ConnectionFault(object sender, EventArgs e)
     {
-      SentEvent(m_Cfg.m_szPostConnectionFaultedMsg);
+      SendEvent(m_Cfg.m_szPostConnectionFaultedMsg);
     }
 
     /// <summary>
@@ -435,7 +426,7 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
     /// </summary>
     void m_HttpStream_ConnectionInterrupted(object sender, EventArgs e)
     {
-      SentEvent(m_Cfg.m_szPostConnectionFaultedMsg);
+      SendEvent(m_Cfg.m_szPostConnectionFaultedMsg);
     }
 
     /// <summary>
@@ -481,7 +472,7 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam
 
     #region SendEvent to app
 
-    void SentEvent(string eventTag)
+    void SendEvent(string eventTag)
     {
       lock (m_Sync)
       {
