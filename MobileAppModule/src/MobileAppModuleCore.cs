@@ -14,7 +14,7 @@ namespace MobileAppModule
         /// local time of the last alert sent. Starting at DateTime.Today lets the first event later
         /// than midnight plus the interval through.
         /// </summary>
-        private volatile List<List<System.DateTime>> NextTime;
+        private volatile List<List<System.DateTime>> LastSentTime;
         /// <summary>
         /// Guards m_SMSQueue, a non-generic Queue shared by the event callback and the handling
         /// thread.
@@ -23,7 +23,7 @@ namespace MobileAppModule
         /// <summary>
         /// Guards bRun, the stop flag the handling thread reads on every pass.
         /// </summary>
-        object m_bTrueLock = new object();
+        object m_RunLock = new object();
         public bool bRun = true;
         public enum SMSbehaviour
         {
@@ -136,7 +136,7 @@ namespace MobileAppModule
             }
 
             this.m_Cfg = cfg;
-            NextTime = new List<List<System.DateTime>>();
+            LastSentTime = new List<List<System.DateTime>>();
 
             // Built to the same shape as ChannelNum: one row per setting, with 64 channels in each
             // row.
@@ -147,7 +147,7 @@ namespace MobileAppModule
                 {
                     time.Add(System.DateTime.Today);
                 }
-                NextTime.Add(time);
+                LastSentTime.Add(time);
             }
            
             for (int i = 0; i < m_Cfg.cmbAdvance.Count; i++)
@@ -223,7 +223,7 @@ namespace MobileAppModule
         {
             while (true)
             {
-                lock (this.m_bTrueLock)
+                lock (this.m_RunLock)
                 {
                     if (!bRun)
                         break;
@@ -281,8 +281,7 @@ namespace MobileAppModule
                                         if (m_Cfg.cmbAdvance[i].EOICfg.EventsOfInterestColl[j].IsTagOfInterestEffective && m_Cfg.cmbAdvance[i].EOICfg.EventsOfInterestColl[j].lsTagOfInterest != null &&
                                             m_Cfg.cmbAdvance[i].EOICfg.EventsOfInterestColl[j].lsTagOfInterest.Count > 0 && mys.m_Galratix.EventTag != null)
                                         {
-                                            string eventTag;
-                                            eventTag = mys.m_Galratix.EventTag.ToLower();
+                                            string eventTag = mys.m_Galratix.EventTag.ToLower();
                                             bool MatchTag = false;
                                             for (int t = 0; t < m_Cfg.cmbAdvance[i].EOICfg.EventsOfInterestColl[j].lsTagOfInterest.Count; t++)
                                             {
@@ -336,7 +335,7 @@ namespace MobileAppModule
                             {
                                 for (int i = 0; i < lid.Count; i++)
                                 {
-                                    if (NextTime != null)
+                                    if (LastSentTime != null)
                                     {
                                         System.DateTime time;
                                         try
@@ -344,11 +343,11 @@ namespace MobileAppModule
                                             // Indexed first by setting number and then by channel,
                                             // so both must fall inside the rows built from the
                                             // configuration.
-                                            time = NextTime[lid[i]][mys.m_Galratix.ChannelNum];
+                                            time = LastSentTime[lid[i]][mys.m_Galratix.ChannelNum];
                                         }
                                         catch (NullReferenceException e)
                                         {
-                                            NextTime = new List<List<System.DateTime>>();
+                                            LastSentTime = new List<List<System.DateTime>>();
                                             for (int k = 0; k < m_Cfg.cmbAdvance.Count; k++)
                                             {
                                                 List<System.DateTime> timeList = new List<System.DateTime>();
@@ -356,9 +355,9 @@ namespace MobileAppModule
                                                 {
                                                     timeList.Add(System.DateTime.Today);
                                                 }
-                                                NextTime.Add(timeList);
+                                                LastSentTime.Add(timeList);
                                             }
-                                            time = NextTime[lid[i]][mys.m_Galratix.ChannelNum];
+                                            time = LastSentTime[lid[i]][mys.m_Galratix.ChannelNum];
                                             
                                         }
                                        
@@ -367,8 +366,7 @@ namespace MobileAppModule
                                         // skipped, while one at 10:00:31 gives 31 s and is sent.
                                         TimeSpan interval = mys.m_Galratix.EventTime - time;
 
-                                        int TimeInterval;
-                                        TimeInterval = m_Cfg.cmbAdvance[lid[i]].msSaveInterval;
+                                        int TimeInterval = m_Cfg.cmbAdvance[lid[i]].msSaveInterval;
                                         if (interval.TotalSeconds >= TimeInterval)
                                         {
                                             // mys is a single object reused for every matching
@@ -380,7 +378,7 @@ namespace MobileAppModule
                                             sms.MobileSendSMS(mys);
                                             // Only a sent alert moves the stored time, so skipped
                                             // events do not extend the wait.
-                                            NextTime[lid[i]][mys.m_Galratix.ChannelNum] = mys.m_Galratix.EventTime;
+                                            LastSentTime[lid[i]][mys.m_Galratix.ChannelNum] = mys.m_Galratix.EventTime;
                                         }
                                     }                                    
                                 }
@@ -433,7 +431,7 @@ namespace MobileAppModule
                 lock (this.m_Sync)
                 {
                     // Converted to local time so it can be compared with the local midnight values
-                    // in NextTime.
+                    // in LastSentTime.
                     mys.m_Galratix.EventTime = e.EventTimeInUtc.ToLocalTime();
                     // Stays -1 until the handling thread picks a setting.
                     mys.m_Galratix.SettingNum = -1;
@@ -478,7 +476,7 @@ namespace MobileAppModule
             // pass. This method does not wait for the thread to finish.
             try
             {
-                lock (this.m_bTrueLock)
+                lock (this.m_RunLock)
                 {
                     this.bRun = false;
                 }
