@@ -12,7 +12,7 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
     /// Adapter between the module host and the viewer. Construct and destroy calls go to the
     /// viewer, while the name and unique ID come from the factory.
     /// </summary>
-    class MegaPixelVideoZoomoCore : sdkVisualAppModuleCore
+    class MegaPixelVideoZoomCore : sdkVisualAppModuleCore
     {
         private MegaPixelVideoZoomViewer m_Host;
         private MegaPixelVideoZoomFactory m_Factory;
@@ -67,7 +67,7 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
             }
         }
 
-        public MegaPixelVideoZoomoCore(MegaPixelVideoZoomViewer host, MegaPixelVideoZoomFactory factory, object selector)
+        public MegaPixelVideoZoomCore(MegaPixelVideoZoomViewer host, MegaPixelVideoZoomFactory factory, object selector)
         {
             m_Host = host;
             m_Factory = factory;

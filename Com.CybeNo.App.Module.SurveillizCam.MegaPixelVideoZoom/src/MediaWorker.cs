@@ -14,16 +14,16 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
     {
         public class DrawEventArgsClass : EventArgs
         {
-            public MediaWorker m_medialist;
+            public MediaWorker m_Worker;
             public sdkStreamPackage m_sdkStreamPackage;
             /// <summary>
             /// The image information of the stream when the package was queued.
             /// </summary>
             public sdkIMAGEINFORMATION m_ImageInfo;
 
-            public DrawEventArgsClass(MediaWorker medialist, sdkStreamPackage sdkstreampackage, sdkIMAGEINFORMATION imageinfo)
+            public DrawEventArgsClass(MediaWorker worker, sdkStreamPackage sdkstreampackage, sdkIMAGEINFORMATION imageinfo)
             {
-                this.m_medialist = medialist;
+                this.m_Worker = worker;
                 this.m_sdkStreamPackage = sdkstreampackage;
                 this.m_ImageInfo = imageinfo;
             }
@@ -147,17 +147,17 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
         {
             // Every rectangle receives the same frame and crops its own region, drawn with the image
             // information it was queued with. Only the first entry of PackageCollection is drawn.
-            for (int i = 0; i < e.m_medialist.m_GraphicsList.Count; i++)
+            for (int i = 0; i < e.m_Worker.m_GraphicsList.Count; i++)
             {
                 if (e.m_sdkStreamPackage.Type == sdkMEDIATYPE.MEDIATYPE_VIDEO)
                 {
-                    DrawRectangle drawRectangle = e.m_medialist.m_GraphicsList[i];
+                    DrawRectangle drawRectangle = e.m_Worker.m_GraphicsList[i];
                     // For an int, GetHashCode returns the value itself, so this passes the channel
                     // ID.
-                    drawRectangle.popLiveVideo.draw_process(e.m_medialist.m_GraphicsList.ID.GetHashCode(), e.m_ImageInfo.formatType, e.m_ImageInfo.orientation,
+                    drawRectangle.popLiveVideo.draw_process(e.m_Worker.m_GraphicsList.ID.GetHashCode(), e.m_ImageInfo.formatType, e.m_ImageInfo.orientation,
                         e.m_sdkStreamPackage.PackageCollection[0].byData, e.m_sdkStreamPackage.PackageCollection[0].cbEffectiveData, e.m_ImageInfo.nWidth, e.m_ImageInfo.nHeight,
                         e.m_ImageInfo.nLinePitch, drawRectangle.Rectangle
-                        , e.m_medialist.PanelWidth, e.m_medialist.PanelHeight );     
+                        , e.m_Worker.PanelWidth, e.m_Worker.PanelHeight );     
                 }
             }
         }

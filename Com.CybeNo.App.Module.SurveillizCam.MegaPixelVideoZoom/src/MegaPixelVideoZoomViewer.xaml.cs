@@ -144,7 +144,7 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
 
             // We want the core object to remain aggregate of this managed one in order for it to own this managed one
             // whenever the core object is Dispose()'d properly.
-            this.m_Core = new MegaPixelVideoZoomoCore(this, factory, Properties.Resources.String1);
+            this.m_Core = new MegaPixelVideoZoomCore(this, factory, Properties.Resources.String1);
 
             m_DrawQueue = new Queue<EnqueuePkg>();
 
@@ -159,7 +159,7 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
 
         private MegaPixelVideoZoomConfiguration m_Cfg;      // Local copy of the module's configuration.
         private sdkIDataAdapter m_DatAdapter;             // An data adapter for accessing the system.
-        private MegaPixelVideoZoomoCore m_Core;             // The core object responsible to initialize this module and its GUI.
+        private MegaPixelVideoZoomCore m_Core;             // The core object responsible to initialize this module and its GUI.
 
         private sdkIMediaSource m_MediaLiveSrc;
         private sdkIMAGEINFORMATION m_MediaLiveSrcInfo; // Use this as an example to show how to get the image information.
@@ -543,7 +543,7 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
             }
         }
 
-        private void button5_Click(object sender, RoutedEventArgs e)
+        private void btn_Color_Click(object sender, RoutedEventArgs e)
         {
             System.Windows.Forms.ColorDialog colorDialog = new System.Windows.Forms.ColorDialog();
             if (colorDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
