@@ -20,12 +20,10 @@ namespace SDK.Tools2.Encryption {
             }
         }
         public CustomServerRSA(string pbKey, string prKey){
-            m_RSAProvider = new RSACryptoServiceProvider();
             m_PrivateKey = prKey;
             m_PublicKey = pbKey;
         }
         public CustomServerRSA() {
-            m_RSAProvider = new RSACryptoServiceProvider();
             ReadPrivateKey();
             ReadPublicKey();
         }
@@ -47,14 +45,10 @@ namespace SDK.Tools2.Encryption {
         public string DecryptionMessage(string base64message) {
             m_RSAEncryption.LoadPrivateFromXmlString(m_PrivateKey);
             try {
-                string bufferOutput = string.Empty;
                 byte[] inputBuffer = System.Convert.FromBase64String(base64message);
-                byte[] outputBuffer = null;
+                byte[] outputBuffer = m_RSAEncryption.PrivateDecryption(inputBuffer);
 
-                outputBuffer = m_RSAEncryption.PrivateDecryption(inputBuffer);
-                bufferOutput = System.Text.Encoding.UTF8.GetString(outputBuffer);
-
-                return bufferOutput;
+                return System.Text.Encoding.UTF8.GetString(outputBuffer);
             }
             catch (Exception ) {
             }
@@ -63,14 +57,10 @@ namespace SDK.Tools2.Encryption {
         public string EncryptionMessage(string originalmessage) {
             m_RSAEncryption.LoadPrivateFromXmlString(m_PrivateKey);
             try {
-                string bufferOutput = string.Empty;
                 byte[] inputBuffer = System.Text.Encoding.UTF8.GetBytes(originalmessage);
-                byte[] outputBuffer = null;
+                byte[] outputBuffer = m_RSAEncryption.PrivateEncryption(inputBuffer);
 
-                outputBuffer = m_RSAEncryption.PrivateEncryption(inputBuffer);
-                bufferOutput = System.Convert.ToBase64String(outputBuffer);
-
-                return bufferOutput;
+                return System.Convert.ToBase64String(outputBuffer);
             }
             catch (Exception ) {
             }

@@ -65,18 +65,15 @@ namespace SDK.Tools2.Encryption
             }
             try
             {
-                string encryptionmessage = string.Empty;
                 //转换原文字符串到算法内部的字节数组
-                byte[] ConvertToDecryptedBytes =
+                byte[] originalBytes =
                     System.Text.Encoding.UTF8.GetBytes(originalmessage);
-                byte[] SplitedEncrypedBytes = null;
                 //用公钥加密
-                SplitedEncrypedBytes =
-                    m_RSAEncryption.PublicEncryption(ConvertToDecryptedBytes);
+                byte[] encryptedBytes =
+                    m_RSAEncryption.PublicEncryption(originalBytes);
                 //对加密后的字节数组转换为字符串
-                encryptionmessage = Convert.ToBase64String(SplitedEncrypedBytes);
                 //返回加密的字符串
-                return encryptionmessage;
+                return Convert.ToBase64String(encryptedBytes);
             }
             catch (Exception ex)
             {
@@ -100,16 +97,13 @@ namespace SDK.Tools2.Encryption
             }
             try
             {
-                string decryptionmessage = string.Empty;
                 //转换密文字符串到算法内部的字节数组
-                byte[] ConvertToDecryptedBytes = Convert.FromBase64String(base64message);
-                byte[] SplitedEncrypedBytes = null;
+                byte[] encryptedBytes = Convert.FromBase64String(base64message);
                 //用公钥解密
-                SplitedEncrypedBytes = m_RSAEncryption.PublicDecryption(ConvertToDecryptedBytes);
+                byte[] decryptedBytes = m_RSAEncryption.PublicDecryption(encryptedBytes);
                 //对解密后的字节数组转换为字符串
-                decryptionmessage = System.Text.Encoding.UTF8.GetString(SplitedEncrypedBytes);
                 //返回解密的字符串
-                return decryptionmessage;
+                return System.Text.Encoding.UTF8.GetString(decryptedBytes);
             }
             catch (Exception ex)
             {
