@@ -51,7 +51,7 @@ namespace DranoLia
             // takes it that way. If this call throws, both fields stay null and the add that
             // called Init fails.
             m_ConnectionPointContainer.FindConnectionPoint(ref _ISTWPlayerEvents_Guid, out cpp);
-            this.m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint) cpp;
+            this.m_ConnectionPoint = cpp;
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 
