@@ -18,12 +18,12 @@ internal static unsafe class Module1
 	//
 	// Destroys a camera object; bit 0 of flags frees its memory (allocated with AllocHGlobal)
 	//
-	public static void qa (AV2000F* p, uint flags)
+	public static void DestroyCamera (AV2000F* p, uint flags)
 	{
 		if (p != null && (flags & 1u) != 0) {Marshal.FreeHGlobal ((IntPtr) p);}
 	}
 
-	public static void pi (std.NativeValueCopier* destination, std.NativeValueCopier* source) {*destination = *source;}
+	public static void AssignNativeValue (std.NativeValueCopier* destination, std.NativeValueCopier* source) {*destination = *source;}
 
-	public static void qx (std.NativeRefCopier* destination, std.NativeRefCopier* source) {*destination = *source;}
+	public static void AssignNativeRef (std.NativeRefCopier* destination, std.NativeRefCopier* source) {*destination = *source;}
 }

@@ -5,7 +5,7 @@ namespace std
 		[System.Runtime.CompilerServices.SpecialName]
 		public unsafe static void Assign(NativeValueCopier* destination, NativeValueCopier* source)
 		{
-			Module1.pi(destination, source);
+			Module1.AssignNativeValue(destination, source);
 		}
 	}
 }

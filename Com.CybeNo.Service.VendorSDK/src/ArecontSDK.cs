@@ -17,12 +17,12 @@ namespace Com.CybeNo.Service.VendorSDK
 		{
 			// Nothing is released when m_pUMObj is null; after the release it is cleared, so it is
 			// released only once.
-			if (this.m_pUMObj != null && this.m_pUMObj != null)
+			if (this.m_pUMObj != null)
 			{
 				AV2000F* nativeObject = this.m_pUMObj;
 				if (nativeObject != null)
 				{
-					Module1.qa(nativeObject, 1u);
+					Module1.DestroyCamera(nativeObject, 1u);
 					this.m_pUMObj = null;
 				}
 			}

@@ -5,7 +5,7 @@ namespace std
 		[System.Runtime.CompilerServices.SpecialName]
 		public unsafe static void Assign(NativeRefCopier* destination, NativeRefCopier* source)
 		{
-			Module1.qx(destination, source);
+			Module1.AssignNativeRef(destination, source);
 		}
 	}
 }
