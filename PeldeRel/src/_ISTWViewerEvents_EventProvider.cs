@@ -123,24 +123,22 @@ namespace PeldeRel
                         // Captured before any removal. Comparing it with 1 further down therefore
                         // means "other sinks were registered besides this one".
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // The null check skips helpers that belong to other events.
                                 // Delegate.Equals matches the same target and method, so one call
                                 // removes one subscription.
-                                if ((((helper.m_VideoTypeChangedDelegate != null) 
-                                            && helper.m_VideoTypeChangedDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_VideoTypeChangedDelegate != null) 
+                                            && helper.m_VideoTypeChangedDelegate.Equals(value)))
                                 {
                                     // The helper leaves the list before Unadvise. If Unadvise
                                     // throws, the entry is already gone and the finally block
                                     // still releases the lock.
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     // Because count was taken before RemoveAt, this is true
                                     // whenever at least one sink, for any event, is still advised.
@@ -160,9 +158,9 @@ namespace PeldeRel
                                 }
                                 // No match here, so move on. If no helper matches, the loop ends
                                 // without touching the list or the connection point.
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -210,20 +208,18 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Only helpers created for Disconnected have this field set.
                                 // Helpers from other events are passed over.
-                                if ((((helper.m_DisconnectedDelegate != null) 
-                                            && helper.m_DisconnectedDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_DisconnectedDelegate != null) 
+                                            && helper.m_DisconnectedDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -234,9 +230,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -284,20 +280,18 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Matches the first helper whose Connected delegate equals the one
                                 // being removed.
-                                if ((((helper.m_ConnectedDelegate != null) 
-                                            && helper.m_ConnectedDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_ConnectedDelegate != null) 
+                                            && helper.m_ConnectedDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -308,9 +302,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -358,20 +352,18 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Helpers for other events leave this field null and fail the
                                 // first test.
-                                if ((((helper.m_ReceivedGetMDSetupDelegate != null) 
-                                            && helper.m_ReceivedGetMDSetupDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_ReceivedGetMDSetupDelegate != null) 
+                                            && helper.m_ReceivedGetMDSetupDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -382,9 +374,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -431,20 +423,18 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Compares with the delegate being removed. Only the earliest
                                 // equal helper goes.
-                                if ((((helper.m_ReceivedSetMDSetupDelegate != null) 
-                                            && helper.m_ReceivedSetMDSetupDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_ReceivedSetMDSetupDelegate != null) 
+                                            && helper.m_ReceivedSetMDSetupDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -455,9 +445,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -504,20 +494,18 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Field-specific test. An unrelated handler with the same target
                                 // and method under another event is not matched.
-                                if ((((helper.m_FocusOnDelegate != null) 
-                                            && helper.m_FocusOnDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_FocusOnDelegate != null) 
+                                            && helper.m_FocusOnDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -528,9 +516,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -577,20 +565,18 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Skips helpers whose LButtonDown field is null, which covers
                                 // every helper created for another event.
-                                if ((((helper.m_LButtonDownDelegate != null) 
-                                            && helper.m_LButtonDownDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_LButtonDownDelegate != null) 
+                                            && helper.m_LButtonDownDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -601,9 +587,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -649,20 +635,18 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // First helper with an equal LButtonUp delegate is unadvised;
                                 // later duplicates remain.
-                                if ((((helper.m_LButtonUpDelegate != null) 
-                                            && helper.m_LButtonUpDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_LButtonUpDelegate != null) 
+                                            && helper.m_LButtonUpDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -673,9 +657,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -722,20 +706,18 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Equal delegates here have the same target and method. One is
                                 // removed per call.
-                                if ((((helper.m_LButtonDblClkDelegate != null) 
-                                            && helper.m_LButtonDblClkDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_LButtonDblClkDelegate != null) 
+                                            && helper.m_LButtonDblClkDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -746,9 +728,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -795,19 +777,17 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Looks only at the MouseMove field of each helper.
-                                if ((((helper.m_MouseMoveDelegate != null) 
-                                            && helper.m_MouseMoveDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_MouseMoveDelegate != null) 
+                                            && helper.m_MouseMoveDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -818,9 +798,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -866,19 +846,17 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Null means the helper was created for another event.
-                                if ((((helper.m_RButtonDownDelegate != null) 
-                                            && helper.m_RButtonDownDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_RButtonDownDelegate != null) 
+                                            && helper.m_RButtonDownDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -889,9 +867,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -937,19 +915,17 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Removes the earliest equal RButtonUp handler.
-                                if ((((helper.m_RButtonUpDelegate != null) 
-                                            && helper.m_RButtonUpDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_RButtonUpDelegate != null) 
+                                            && helper.m_RButtonUpDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -960,9 +936,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -1008,19 +984,17 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Skips helpers belonging to other events.
-                                if ((((helper.m_RButtonDblClkDelegate != null) 
-                                            && helper.m_RButtonDblClkDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_RButtonDblClkDelegate != null) 
+                                            && helper.m_RButtonDblClkDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -1031,9 +1005,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -1079,19 +1053,17 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // First equal ReceiveSensorOn handler is unadvised.
-                                if ((((helper.m_ReceiveSensorOnDelegate != null) 
-                                            && helper.m_ReceiveSensorOnDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_ReceiveSensorOnDelegate != null) 
+                                            && helper.m_ReceiveSensorOnDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -1102,9 +1074,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -1150,19 +1122,17 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Other events' helpers fail the null test here.
-                                if ((((helper.m_ReceiveMDOnDelegate != null) 
-                                            && helper.m_ReceiveMDOnDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_ReceiveMDOnDelegate != null) 
+                                            && helper.m_ReceiveMDOnDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -1173,9 +1143,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -1221,19 +1191,17 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Matches the first helper holding an equal ReceiveVLoss delegate.
-                                if ((((helper.m_ReceiveVLossDelegate != null) 
-                                            && helper.m_ReceiveVLossDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_ReceiveVLossDelegate != null) 
+                                            && helper.m_ReceiveVLossDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -1244,9 +1212,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -1293,19 +1261,17 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Looks only at the RecvFrameData field.
-                                if ((((helper.m_RecvFrameDataDelegate != null) 
-                                            && helper.m_RecvFrameDataDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_RecvFrameDataDelegate != null) 
+                                            && helper.m_RecvFrameDataDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -1316,9 +1282,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -1364,20 +1330,18 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Earliest equal handler is removed; duplicates need further
                                 // calls.
-                                if ((((helper.m_ReceiveFirstFrameDelegate != null) 
-                                            && helper.m_ReceiveFirstFrameDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_ReceiveFirstFrameDelegate != null) 
+                                            && helper.m_ReceiveFirstFrameDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -1388,9 +1352,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -1436,19 +1400,17 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Helpers from other events leave this field null and are skipped.
-                                if ((((helper.m_ReceiveTextDelegate != null) 
-                                            && helper.m_ReceiveTextDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_ReceiveTextDelegate != null) 
+                                            && helper.m_ReceiveTextDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -1459,9 +1421,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -1507,19 +1469,17 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // First equal handler is unadvised.
-                                if ((((helper.m_ReceiveRelayOnDelegate != null) 
-                                            && helper.m_ReceiveRelayOnDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_ReceiveRelayOnDelegate != null) 
+                                            && helper.m_ReceiveRelayOnDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -1530,9 +1490,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -1578,19 +1538,17 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Skips helpers created for other events.
-                                if ((((helper.m_ReceiveSystemLogDelegate != null) 
-                                            && helper.m_ReceiveSystemLogDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_ReceiveSystemLogDelegate != null) 
+                                            && helper.m_ReceiveSystemLogDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -1601,9 +1559,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -1649,19 +1607,17 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Matches the earliest equal ReceiveRecordOn handler.
-                                if ((((helper.m_ReceiveRecordOnDelegate != null) 
-                                            && helper.m_ReceiveRecordOnDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_ReceiveRecordOnDelegate != null) 
+                                            && helper.m_ReceiveRecordOnDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -1672,9 +1628,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
@@ -1720,19 +1676,17 @@ namespace PeldeRel
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int i = 0;
                         if ((0 < count))
                         {
                             do
                             {
-                                _ISTWViewerEvents_SinkHelper helper;
-                                helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[num2]));
+                                _ISTWViewerEvents_SinkHelper helper = ((_ISTWViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 // Helpers for other events fail this null test.
-                                if ((((helper.m_ReceiveServerInfoDelegate != null) 
-                                            && helper.m_ReceiveServerInfoDelegate.Equals(value)) 
-                                            && true))
+                                if (((helper.m_ReceiveServerInfoDelegate != null) 
+                                            && helper.m_ReceiveServerInfoDelegate.Equals(value)))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if ((1 < count))
                                     {
@@ -1743,9 +1697,9 @@ namespace PeldeRel
                                     this.m_aEventSinkHelpers = null;
                                     break;
                                 }
-                                num2++;
+                                i++;
                             }
-                            while ((num2 < count));
+                            while ((i < count));
                         }
                     }
                 }
