@@ -481,17 +481,17 @@ namespace Com.CybeNo.App.Wpf.Common
 
     private void on_picWinform_MouseMove(object sender, VideoPreviewControl.VideoMouseEventArgs e)
     {
-      on_picWinform_MouseMove((double)e.X, (double)e.Y);
+      on_picWinform_MouseMove(e.X, e.Y);
     }
 
     private void on_picWinform_MouseLeftButtonDown(object sender, VideoPreviewControl.VideoMouseEventArgs e)
     {
-      on_picWinform_MouseLeftButtonDown((double)e.X, (double)e.Y);
+      on_picWinform_MouseLeftButtonDown(e.X, e.Y);
     }
 
     private void on_picWinform_MouseLeftButtonUp(object sender, VideoPreviewControl.VideoMouseEventArgs e)
     {
-      on_picWinform_MouseLeftButtonUp((double)e.X, (double)e.Y);
+      on_picWinform_MouseLeftButtonUp(e.X, e.Y);
     }
 
     private void on_Me_MouseMoveInOuterAxis(object sender, MouseEventArgs e)
