@@ -42,7 +42,7 @@ namespace SDK.Data
 		/// returns the original point.
 		/// </summary>
 		public sdkPOINT_f ScaleTo (double xScale, double yScale)
-		{return new sdkPOINT_f ((double) (xScale*x), (double) (yScale*y));}
+		{return new sdkPOINT_f (xScale*x, yScale*y);}
 	}
 
 	/// <summary>
@@ -95,7 +95,7 @@ namespace SDK.Data
 		{return (center.x == rhs.center.x && center.y == rhs.center.y && AxesA == rhs.AxesA && AxesB == rhs.AxesB && angle == rhs.angle);}
 
 		public sdkEllipse2D_f ScaleTo (double xScale, double yScale)
-		{return new sdkEllipse2D_f ((double) (xScale*center.x), (double) (yScale*center.y), xScale*AxesA, yScale*AxesB, angle);}
+		{return new sdkEllipse2D_f (xScale*center.x, yScale*center.y, xScale*AxesA, yScale*AxesB, angle);}
 	}
 	
 	[Serializable]
@@ -200,7 +200,7 @@ namespace SDK.Data
 		public bool IsEqualTo (ref sdkRECTANGLE2_f rhs) {return(left == rhs.left && top == rhs.top && width == rhs.width && height == rhs.height);}
 
 		public sdkRECTANGLE2_f ScaleTo (double xScale, double yScale)
-		{return new sdkRECTANGLE2_f ((double) (xScale*left), (double) (yScale*top), (double) (xScale*width), (double) (yScale*height));}
+		{return new sdkRECTANGLE2_f (xScale*left, yScale*top, xScale*width, yScale*height);}
 	}
 	
 	#endregion
@@ -296,7 +296,7 @@ namespace SDK.Data
 			{
 				// The millisecond offset is cast to long before it is multiplied into ticks, so
 				// any fraction of a millisecond is dropped.
-				t = Time_in_UtcDateTimeStruct + new TimeSpan ((long)(msTime-Time_in_Millisecond)*10000);
+				t = Time_in_UtcDateTimeStruct + new TimeSpan ((long)(msTime-Time_in_Millisecond)*TimeSpan.TicksPerMillisecond);
 			}
 			catch (ArgumentOutOfRangeException ex)
 			{
@@ -316,7 +316,7 @@ namespace SDK.Data
 			if (!IsRefEffective) {return 0.0;}
 
 			// One tick is 100 ns, so 10000 ticks make one millisecond.
-			return Time_in_Millisecond + (UtcTime.Ticks-Time_in_UtcDateTimeStruct.Ticks)/10000.0;
+			return Time_in_Millisecond + (UtcTime.Ticks-Time_in_UtcDateTimeStruct.Ticks)/(double)TimeSpan.TicksPerMillisecond;
 		}
 	}
 	
