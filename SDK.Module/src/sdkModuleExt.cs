@@ -38,13 +38,3 @@ namespace SDK.Module
 		sdkVisualAppModuleCore Core { get; }
 	}
 }
-
-namespace SDK.Module.UserAccount
-{
-	//
-	// The user logged on to the host
-	//
-	public interface sdkILogonUser
-	{
-	}
-}

@@ -36,13 +36,3 @@ namespace Com.CybeNo.Foundation
 		}
 	}
 }
-
-namespace Com.CybeNo.Foundation.Multimedia
-{
-	//
-	// An argument out of its allowed range
-	//
-	public class InvalidArgsException : ArgumentException
-	{
-	}
-}
