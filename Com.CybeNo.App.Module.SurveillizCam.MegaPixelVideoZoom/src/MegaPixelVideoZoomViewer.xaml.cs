@@ -197,9 +197,9 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
 
                     if (pkg != null)
                     {
-                        if (m_graphicsListALL == null)
+                        if (m_MediaWorkers == null)
                             continue;
-                        foreach (MediaWorker viewer in m_graphicsListALL)
+                        foreach (MediaWorker viewer in m_MediaWorkers)
                         {
                             if (viewer.m_GraphicsList.ID == iSelectChannelNum)
                             {
@@ -221,15 +221,13 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
         /// </summary>
         public static object DeepClone(object obj)
         {
-            Object retval = null;
             using (MemoryStream ms = new MemoryStream())
             {
                 BinaryFormatter bf = new BinaryFormatter();
                 bf.Serialize(ms, obj);
                 ms.Position = 0;
-                retval = bf.Deserialize(ms);
+                return bf.Deserialize(ms);
             }
-            return retval;
         }
 
         private void DisplayFrame(sdkMediaPackage decodedPackage, sdkIMAGEINFORMATION? imgInfo, GraphicsList graphics)
@@ -250,7 +248,7 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
         Queue<EnqueuePkg> m_DrawQueue;
         sdkDDManager m_DD = new sdkDDManager();
 
-        List<MediaWorker> m_graphicsListALL;
+        List<MediaWorker> m_MediaWorkers;
 
         System.Drawing.Point lastPoint = new System.Drawing.Point(0, 0);
         System.Drawing.Point startPoint = new System.Drawing.Point(0, 0);
@@ -286,9 +284,9 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
             this.Dispatcher.Invoke(DispatcherPriority.Normal, new UpdateTheUI(
            delegate(object state)
            {
-                if (m_graphicsListALL != null)
+                if (m_MediaWorkers != null)
                 {
-                    foreach (MediaWorker viewer in m_graphicsListALL)
+                    foreach (MediaWorker viewer in m_MediaWorkers)
                     {
                         viewer.Triggered -= new EventHandler<MediaWorker.DrawEventArgsClass>(viewer.channelGraphics_Triggered);
                         viewer.m_MediaLiveSrc.MediaData -= new EventHandler<sdkMediaDataEventArgs>(viewer.MediaLiveSrc_MediaData);
@@ -489,11 +487,11 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
 
         private void drawPanel_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            label1.Content = e.X.ToString() + "," + e.Y.ToString();
-            if (m_graphicsListALL == null)
+            lblPosition.Content = e.X.ToString() + "," + e.Y.ToString();
+            if (m_MediaWorkers == null)
                 return;
 
-            foreach (MediaWorker viewer in m_graphicsListALL)
+            foreach (MediaWorker viewer in m_MediaWorkers)
             {
                 if (viewer.m_GraphicsList.ID == iSelectChannelNum)
                 {
@@ -549,9 +547,9 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
             if (colorDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 lblColor.Background = new SolidColorBrush(System.Windows.Media.Color.FromArgb(colorDialog.Color.A, colorDialog.Color.R, colorDialog.Color.G, colorDialog.Color.B));
-                if (m_graphicsListALL == null)
+                if (m_MediaWorkers == null)
                     return;
-                foreach (MediaWorker viewer in m_graphicsListALL)
+                foreach (MediaWorker viewer in m_MediaWorkers)
                 {
                     // The colour is applied through ApplyProperties to the current channel's list;
                     // the label keeps the colour for rectangles drawn later.
@@ -568,10 +566,10 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
             // click point.
             selectMode = SelectionMode.None;
             System.Drawing.Point point = new System.Drawing.Point(e.X, e.Y);
-            if (m_graphicsListALL == null)
+            if (m_MediaWorkers == null)
                 return;
 
-            foreach (MediaWorker viewer in m_graphicsListALL)
+            foreach (MediaWorker viewer in m_MediaWorkers)
             {
                 if (viewer.m_GraphicsList.ID == iSelectChannelNum)
                 {
@@ -663,11 +661,11 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
 
         private void m_window_Closed(object sender, EventArgs e)
         {
-            for (int i = 0; i < m_graphicsListALL.Count; i++)
+            for (int i = 0; i < m_MediaWorkers.Count; i++)
             {
-                if ((sender as PopLiveVideo).ChannelIndex == m_graphicsListALL[i].m_GraphicsList.ID)
+                if ((sender as PopLiveVideo).ChannelIndex == m_MediaWorkers[i].m_GraphicsList.ID)
                 {
-                    GraphicsList graphicslist = m_graphicsListALL[i].m_GraphicsList;
+                    GraphicsList graphicslist = m_MediaWorkers[i].m_GraphicsList;
                     graphicslist.DeleteSelection();
                 }
             }
@@ -679,11 +677,11 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
         /// </summary>
         private void m_window_Closing(object sender, EventArgs e)
         {
-            for (int i = 0; i < m_graphicsListALL.Count; i++)
+            for (int i = 0; i < m_MediaWorkers.Count; i++)
             {
-                if ((sender as PopLiveVideo).ChannelIndex == m_graphicsListALL[i].m_GraphicsList.ID)
+                if ((sender as PopLiveVideo).ChannelIndex == m_MediaWorkers[i].m_GraphicsList.ID)
                 {
-                    GraphicsList graphicslist = m_graphicsListALL[i].m_GraphicsList;
+                    GraphicsList graphicslist = m_MediaWorkers[i].m_GraphicsList;
                     graphicslist.UnselectAll();
                     for (int j = 0; j < graphicslist.Count; j++)
                     {
@@ -702,10 +700,10 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
                 // Normalize runs before the size check, so a rectangle dragged up or left has
                 // positive width and height when it is compared.
                 resizedObject.Normalize();
-                if (m_graphicsListALL == null)
+                if (m_MediaWorkers == null)
                     return;
 
-                foreach (MediaWorker viewer in m_graphicsListALL)
+                foreach (MediaWorker viewer in m_MediaWorkers)
                 {
                     if (viewer.m_GraphicsList.ID == iSelectChannelNum)
                     {
@@ -729,9 +727,9 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
                 // The full state of every channel is rebuilt and saved on each change; keys are
                 // the unique per-channel IDs, so Add never meets a duplicate key.
                 Dictionary<int, GraphicsList.State> dictGraphics = new Dictionary<int, GraphicsList.State>();
-                if (m_graphicsListALL != null)
+                if (m_MediaWorkers != null)
                 {
-                    foreach (MediaWorker viewer in m_graphicsListALL)
+                    foreach (MediaWorker viewer in m_MediaWorkers)
                         dictGraphics.Add(viewer.m_GraphicsList.ID, viewer.m_GraphicsList.CurState);
                 }
                 m_Core.Persist.Set_Persistence(m_MegaPixelAppPersistUID, new MegaPixelAppState(dictGraphics));
@@ -742,9 +740,9 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
 
         private void btn_SelectALL_Click(object sender, RoutedEventArgs e)
         {
-            if (m_graphicsListALL == null)
+            if (m_MediaWorkers == null)
                 return;
-            foreach (MediaWorker viewer in m_graphicsListALL)
+            foreach (MediaWorker viewer in m_MediaWorkers)
             {
                 if (viewer.m_GraphicsList.ID == iSelectChannelNum)
                     viewer.m_GraphicsList.SelectAll();
@@ -753,9 +751,9 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
 
         private void btn_UnSelectALL_Click(object sender, RoutedEventArgs e)
         {
-            if (m_graphicsListALL == null)
+            if (m_MediaWorkers == null)
                 return;
-            foreach (MediaWorker viewer in m_graphicsListALL)
+            foreach (MediaWorker viewer in m_MediaWorkers)
             {
                 if (viewer.m_GraphicsList.ID == iSelectChannelNum)
                     viewer.m_GraphicsList.UnselectAll();
@@ -764,9 +762,9 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
 
         private void btn_Delete_Click(object sender, RoutedEventArgs e)
         {
-            if (m_graphicsListALL == null)
+            if (m_MediaWorkers == null)
                 return;
-            foreach (MediaWorker viewer in m_graphicsListALL)
+            foreach (MediaWorker viewer in m_MediaWorkers)
             {
                 if (viewer.m_GraphicsList.ID == iSelectChannelNum)
                 {
@@ -787,9 +785,9 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
             }
 
             Dictionary<int, GraphicsList.State> dictGraphics = new Dictionary<int, GraphicsList.State>();
-            if (m_graphicsListALL != null)
+            if (m_MediaWorkers != null)
             {
-                foreach (MediaWorker viewer in m_graphicsListALL)
+                foreach (MediaWorker viewer in m_MediaWorkers)
                     dictGraphics.Add(viewer.m_GraphicsList.ID, viewer.m_GraphicsList.CurState);
             }
             m_Core.Persist.Set_Persistence(m_MegaPixelAppPersistUID, new MegaPixelAppState(dictGraphics));
@@ -797,9 +795,9 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
 
         private void btn_DeleteALL_Click(object sender, RoutedEventArgs e)
         {
-            if (m_graphicsListALL == null)
+            if (m_MediaWorkers == null)
                 return;
-            foreach (MediaWorker viewer in m_graphicsListALL)
+            foreach (MediaWorker viewer in m_MediaWorkers)
             {
                 if (viewer.m_GraphicsList.ID == iSelectChannelNum)
                 {
@@ -821,9 +819,9 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
             }
 
             Dictionary<int, GraphicsList.State> dictGraphics = new Dictionary<int, GraphicsList.State>();
-            if (m_graphicsListALL != null)
+            if (m_MediaWorkers != null)
             {
-                foreach (MediaWorker viewer in m_graphicsListALL)
+                foreach (MediaWorker viewer in m_MediaWorkers)
                     dictGraphics.Add(viewer.m_GraphicsList.ID, viewer.m_GraphicsList.CurState);
             }
             m_Core.Persist.Set_Persistence(m_MegaPixelAppPersistUID, new MegaPixelAppState(dictGraphics));
@@ -831,14 +829,14 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
 
         private void drawPanel_SizeChanged(object sender, EventArgs e)
         {
-            if (m_graphicsListALL == null)
+            if (m_MediaWorkers == null)
                 return;
-            for (int i = 0; i < m_graphicsListALL.Count; i++)
+            for (int i = 0; i < m_MediaWorkers.Count; i++)
             {
                 // Workers are told the panel size so they can map drawn rectangles to video
                 // coordinates when the panel resizes.
-                m_graphicsListALL[i].PanelHeight = myPanel.Height;
-                m_graphicsListALL[i].PanelWidth = myPanel.Width;
+                m_MediaWorkers[i].PanelHeight = myPanel.Height;
+                m_MediaWorkers[i].PanelWidth = myPanel.Width;
             }
         }
 
@@ -854,20 +852,20 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
             if (m_Core.Persist != null)
                 appState = m_Core.Persist.Get_Persistence(m_MegaPixelAppPersistUID) as MegaPixelAppState;
 
-            m_graphicsListALL = new List<MediaWorker>();
+            m_MediaWorkers = new List<MediaWorker>();
             if (chnlPipelines == null)
                 return;
 
             for (int i = 0; i < list_Channel.Count; i++)
             {
-                int num = 0;
-                int.TryParse(list_Channel[i], out num);
+                int channelIdx = 0;
+                int.TryParse(list_Channel[i], out channelIdx);
                 // The same 1-based to 0-based conversion as in lbChannel_SelectionChanged; each
                 // worker's GraphicsList.ID is this 0-based index and is the key used everywhere to
                 // match the selected channel.
-                num--;
-                MediaWorker viewer = new MediaWorker(num, myPanel.Width, myPanel.Height, chnlPipelines[num].RenderPoint.VideoDataPoint);
-                m_graphicsListALL.Add(viewer);
+                channelIdx--;
+                MediaWorker viewer = new MediaWorker(channelIdx, myPanel.Width, myPanel.Height, chnlPipelines[channelIdx].RenderPoint.VideoDataPoint);
+                m_MediaWorkers.Add(viewer);
 
                 // Restored rectangles start selected, and each restored pop-up is titled with the
                 // channel's display name at the same index as list_Channel.
@@ -875,7 +873,7 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
                 {
                     // Restore the rectangles and their pop-up windows of this channel.
                     GraphicsList.State graphicsState = null;
-                    appState.dictGraphicsList.TryGetValue(num, out graphicsState);
+                    appState.dictGraphicsList.TryGetValue(channelIdx, out graphicsState);
                     if (graphicsState != null && graphicsState.lsRectState != null && graphicsState.lsRectState.Count > 0)
                     {
                         foreach (DrawRectangle.State rectState in graphicsState.lsRectState)
@@ -891,7 +889,7 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
                             popup.Height = rectState.w_height;
                             popup.WindowState = rectState.winState;
                             popup.Title = list_ChannelName[i];
-                            popup.ChannelIndex = num;
+                            popup.ChannelIndex = channelIdx;
 
                             DrawRectangle draw = new DrawRectangle(rectState.rect, popup);
                             draw.Selected = true;
@@ -922,9 +920,9 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
             e.Handled = true;
 
             Dictionary<int, GraphicsList.State> dictGraphics = new Dictionary<int, GraphicsList.State>();
-            if (m_graphicsListALL != null)
+            if (m_MediaWorkers != null)
             {
-                foreach (MediaWorker viewer in m_graphicsListALL)
+                foreach (MediaWorker viewer in m_MediaWorkers)
                     dictGraphics.Add(viewer.m_GraphicsList.ID, viewer.m_GraphicsList.CurState);
             }
             m_Core.Persist.Set_Persistence(m_MegaPixelAppPersistUID, new MegaPixelAppState(dictGraphics));
@@ -933,9 +931,9 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
         private void window_LocationChanged(object sender, EventArgs e)
         {
             Dictionary<int, GraphicsList.State> dictGraphics = new Dictionary<int, GraphicsList.State>();
-            if (m_graphicsListALL != null)
+            if (m_MediaWorkers != null)
             {
-                foreach (MediaWorker viewer in m_graphicsListALL)
+                foreach (MediaWorker viewer in m_MediaWorkers)
                     dictGraphics.Add(viewer.m_GraphicsList.ID, viewer.m_GraphicsList.CurState);
             }
             m_Core.Persist.Set_Persistence(m_MegaPixelAppPersistUID, new MegaPixelAppState(dictGraphics));
@@ -944,9 +942,9 @@ namespace Com.CybeNo.App.Module.SurveillizCam.MegaPixelVideoZoom
         private void window_StateChanged(object sender, EventArgs e)
         {
             Dictionary<int, GraphicsList.State> dictGraphics = new Dictionary<int, GraphicsList.State>();
-            if (m_graphicsListALL != null)
+            if (m_MediaWorkers != null)
             {
-                foreach (MediaWorker viewer in m_graphicsListALL)
+                foreach (MediaWorker viewer in m_MediaWorkers)
                     dictGraphics.Add(viewer.m_GraphicsList.ID, viewer.m_GraphicsList.CurState);
             }
             m_Core.Persist.Set_Persistence(m_MegaPixelAppPersistUID, new MegaPixelAppState(dictGraphics));
