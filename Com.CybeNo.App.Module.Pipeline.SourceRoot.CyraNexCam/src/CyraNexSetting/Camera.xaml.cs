@@ -64,20 +64,20 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam.CyraNexSetting
 
                 if (bRet == true)
                 {
-                    string[] szTmp1 = m_szResult.Split(new string[] { "<br>" }, StringSplitOptions.RemoveEmptyEntries);
-                    if (szTmp1 != null)
+                    string[] szLines = m_szResult.Split(new string[] { "<br>" }, StringSplitOptions.RemoveEmptyEntries);
+                    if (szLines != null)
                     {
-                        for (int i = 0; i < szTmp1.Length; i++)
+                        for (int i = 0; i < szLines.Length; i++)
                         {
-                            string szTmp2 = szTmp1[i];
+                            string szLine = szLines[i];
                             
                             // Every line is tested against all four keys, so a key that appears
                             // more than once ends with the value from the last line that GetInt
                             // parses.
-                            Functions.GetInt(szTmp2, "brightness", ref m_iBrightness);
-                            Functions.GetInt(szTmp2, "contrast", ref m_iContrast);
-                            Functions.GetInt(szTmp2, "sharpness", ref m_iSharpness);
-                            Functions.GetInt(szTmp2, "saturation", ref m_iSaturation);
+                            Functions.GetInt(szLine, "brightness", ref m_iBrightness);
+                            Functions.GetInt(szLine, "contrast", ref m_iContrast);
+                            Functions.GetInt(szLine, "sharpness", ref m_iSharpness);
+                            Functions.GetInt(szLine, "saturation", ref m_iSaturation);
                         }
 
                         if (m_iBrightness > -1)
@@ -185,9 +185,9 @@ namespace Com.CybeNo.App.Module.Pipeline.SourceRoot.CyraNexCam.CyraNexSetting
 
 
                 //原廠http命令:brightness=<0 ~ 255>&mirror=<0:off | 1:horiz | 2:vert | 0xff:180-rotation>          
-                String name = "brightness=" + Uri.EscapeDataString(TxB_Brightness.Text) + "&contrast=" + Uri.EscapeDataString(TxB_Contrast.Text) + "&sharpness=" + Uri.EscapeDataString(TxB_Sharpness.Text) + "&saturation=" + Uri.EscapeDataString(TxB_Saturation.Text);
+                String szQuery = "brightness=" + Uri.EscapeDataString(TxB_Brightness.Text) + "&contrast=" + Uri.EscapeDataString(TxB_Contrast.Text) + "&sharpness=" + Uri.EscapeDataString(TxB_Sharpness.Text) + "&saturation=" + Uri.EscapeDataString(TxB_Saturation.Text);
                 //VB命令狀態取得
-                bool setCamera = Functions.getCyraNexCamInfo(m_szUserName, m_szPassword, m_szServerIP, m_iServerPort, "/vb.htm?" + name, ref m_szResult);
+                bool setCamera = Functions.getCyraNexCamInfo(m_szUserName, m_szPassword, m_szServerIP, m_iServerPort, "/vb.htm?" + szQuery, ref m_szResult);
 
                 // A successful HTTP response alone is not taken as success; the camera signals a
                 // rejection in the body text.
